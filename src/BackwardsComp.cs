@@ -1,0 +1,12 @@
+namespace Worldmancer2
+{
+    /// <summary>
+    /// Empty placeholder class with no members beyond its constructor.
+    /// </summary>
+    class BackwardsComp
+    {
+        public BackwardsComp()
+        {
+        }
+    }
+}

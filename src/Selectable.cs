@@ -1,0 +1,23 @@
+namespace Worldmancer2 {
+    public class Selectable {
+        /// <summary>
+        /// Find out which zone this object belongs to
+        /// </summary>
+        public int ZoneNumber {
+            get {
+                // Exact type match: a subclass of RoomData or ObjData fails both tests and reports
+                // zone 0.
+                if (GetType() == typeof(RoomData)) {
+                    RoomData tmp = this as RoomData;
+                    return tmp.zone;
+                } else if (GetType() == typeof(ObjData)) {
+                    ObjData tmp = this as ObjData;
+                    return tmp.zone;
+                }
+
+                // Any other selectable kind belongs to zone 0.
+                return 0;
+            }
+        }
+    }
+}
