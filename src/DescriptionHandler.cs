@@ -14,6 +14,24 @@ namespace Worldmancer2
 /// </summary>
 public class DescriptionHandler
 {
+    // The colour codes the colour buttons write into descriptions
+    public const char ColorCodeMudTextRed = 'r';
+    public const char ColorCodeMudTextGreen = 'g';
+    public const char ColorCodeMudTextYellow = 'y';
+    public const char ColorCodeMudTextBlue = 'b';
+    public const char ColorCodeMudTextMagenta = 'm';
+    public const char ColorCodeMudTextCyan = 'c';
+    public const char ColorCodeMudTextWhite = 'w';
+    public const char ColorCodeMudTextBlack = 'd';
+    public const char ColorCodeMudTextBrightRed = 'R';
+    public const char ColorCodeMudTextBrightGreen = 'G';
+    public const char ColorCodeMudTextBrightYellow = 'Y';
+    public const char ColorCodeMudTextBrightBlue = 'B';
+    public const char ColorCodeMudTextBrightMagenta = 'M';
+    public const char ColorCodeMudTextBrightCyan = 'C';
+    public const char ColorCodeMudTextBrightWhite = 'W';
+    public const char ColorCodeMudTextBrightBlack = 'D';
+
     /// <summary>Formats a multiline description in the specified
     /// RichTextBox and colorizes/justifies
     /// </summary>

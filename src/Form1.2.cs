@@ -15,9 +15,9 @@ namespace Worldmancer2
 
 			if ( Settings.ColorRoomsBySector )
 			{
-				switch ( room.sector_type )
+				switch ( (SectorTypes) room.sector_type )
 				{
-				case SectorTypes.SECT_BUILDING:
+				case SectorTypes.SECT_INSIDE:
 					clrRoom = BaseRoomColor;
 					break;
 				case SectorTypes.SECT_CITY:
@@ -41,7 +41,7 @@ namespace Worldmancer2
 				case SectorTypes.SECT_WATER_NOSWIM:
 					clrRoom = Color.LightSkyBlue;
 					break;
-				case SectorTypes.SECT_AIR:
+				case SectorTypes.SECT_FLYING:
 					clrRoom = Color.Ivory;
 					break;
 				case SectorTypes.SECT_UNDERWATER:

@@ -5,12 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net.Sockets;
 
-using WMDB;
-using WMGUI;
-using WMGUtils;
-
-using StarSector3D;
-using CommandProcessing;
 
 namespace Worldmancer2
 {

@@ -72,6 +72,12 @@ namespace Worldmancer2
             Settings.LoadSettings();
             this.colorRoomsBySectorToolStripMenuItem.Checked = Settings.ColorRoomsBySector;
 
+            if (Settings.AutoLoadLastArea && Settings.strLastFileOpened != null)
+            {
+                this.LoadLastArea();
+                this.AssignCoordinates(this.BaseRoom);
+            }
+
             if (this.objectsPanelToolStripMenuItem.Checked)
             {
                 this.ShowObjMapForm();
@@ -481,7 +487,8 @@ namespace Worldmancer2
         }
 
         /// <summary>
-        /// Exits are removed first, while the room is still in its zone and can be found by number.
+        /// The room to select next is found, and the exits removed, while the room is still in its
+        /// zone and can be found by number.
         /// </summary>
         private void DeleteRoom(RoomData room) {
             if (room == null)
@@ -489,6 +496,7 @@ namespace Worldmancer2
                 return;
             }
 
+            RoomData closest = this.GetClosestRoom(room);
             int j;
             for (j = 0; j < 6; j++)
             {
@@ -524,9 +532,7 @@ namespace Worldmancer2
             }
 
             this.RebuildRoomList();
-            // The room's own exit data is still read here after DeleteExit, so the new selection
-            // depends on what DeleteExit leaves in dir_option.
-            this.Select(this.GetClosestRoom(room));
+            this.Select(closest);
             room = null;
         }
 

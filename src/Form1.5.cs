@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Timers;
 using System.Threading;
-using RichTextUtils;
 using System.Media;
 using System.Net;
 using System.Net.Sockets;

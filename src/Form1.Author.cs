@@ -579,6 +579,16 @@ namespace Worldmancer2
             f.Show(this);
         }
 
+        // Shows the selected room's flags again after the Flags window has changed them
+        public void ShowSelectedRoomFlags()
+        {
+            if (SelectedRoom != null)
+            {
+                Utils.PrintRoomFlagsToRichTextBox(richTextBoxFlags, SelectedRoom.room_flags, Constants.room_bits);
+            }
+            pictureBoxMainMap.Invalidate();
+        }
+
 		private void comboBoxSectorType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (SelectedRoom == null) {

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using NetworkUtils;
-using NetworkMessages;
 
 namespace Worldmancer2
 {
@@ -987,9 +986,9 @@ namespace Worldmancer2
                 if (GetExit(target, two_dir) != null)
                     return;
 
-                Structs.room_direction_data two_way = new Structs.room_direction_data();
-                two_way.to_room = source.number;
-                target.dir_option[(int)two_dir] = two_way;
+                Structs.room_direction_data return_way = new Structs.room_direction_data();
+                return_way.to_room = source.number;
+                target.dir_option[(int)two_dir] = return_way;
             }
         }
 

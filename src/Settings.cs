@@ -68,6 +68,12 @@ namespace Worldmancer2
 
 		public static int nHoverTimerMilliseconds = 100;
 
+		// Bytes that frame messages to and from the update file server
+		public const byte nMessageStartSTX = 2;
+		public const byte nMessageEndETX = 3;
+		public const byte nMessageDelimiterCtrlD = 4;
+		public const byte nMessageEofCtrlI = 9;
+
 		static void WriteSetting( StringBuilder sb, string strSettingName, bool bValue )
 		{
 			WriteSetting( sb, strSettingName, bValue.ToString() );
@@ -178,6 +184,8 @@ namespace Worldmancer2
 
         public static void InstallFonts()
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             string strFilePath = Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location ) + @"\Resources\FSEX300.ttf";
             // The font is added for the current session only and is not installed permanently.
             AddFontResource( strFilePath );

@@ -844,4 +844,88 @@ namespace Worldmancer2
 		TRAP_MOVED = 3,
 		MAX_TRAP_ACTIVATORS = 4
 	}
+
+	/// <summary>
+	/// Exit slots in room_data.dir_option, in the order DrawExits and DrawDoors read them.
+	/// </summary>
+	public enum Dirs
+	{
+		NORTH = 0,
+		EAST = 1,
+		SOUTH = 2,
+		WEST = 3,
+		UP = 4,
+		DOWN = 5,
+		NONE = 6
+	}
+
+	public enum FormatFlags
+	{
+		FORMAT_INDENT = 0
+	}
+
+	public enum AreaDataType
+	{
+		None,
+		Room,
+		Obj,
+		Mob
+	}
+
+	public enum Highlights
+	{
+		None,
+		Sector,
+		Climate,
+		Nation,
+		Size,
+		MatchingFlag,
+		UnfinishedRoom
+	}
+
+	public enum EditModes
+	{
+		None,
+		SelectFallToRoom,
+		SelectFlyUpRoom,
+		SelectFlyDownRoom,
+		CreateExitNorth,
+		CreateExitSouth,
+		CreateExitEast,
+		CreateExitWest,
+		CreateExitUp,
+		CreateExitDown
+	}
+
+	public enum Accelerators
+	{
+		Unspecified,
+		Load,
+		Save,
+		Copy,
+		Paste,
+		Find,
+		CreateRoomNorth,
+		CreateRoomSouth,
+		CreateRoomEast,
+		CreateRoomWest,
+		CreateRoomUp,
+		CreateRoomDown,
+		ExitNorth,
+		ExitSouth,
+		ExitEast,
+		ExitWest,
+		ExitUp,
+		ExitDown
+	}
+
+	public enum ExitFlags
+	{
+		EX_ISDOOR = 1
+	}
+
+	public enum FlagTypes
+	{
+		RoomFlagType
+	}
 }

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Worldmancer2.Tests
+{
+    /// <summary>
+    /// Reaches the main window's private controls and handlers, as its menus and keys do.
+    /// </summary>
+    static class Priv
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length
+                && x.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+            return m.Invoke(o, args);
+        }
+
+        // Calls a menu or button handler
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A new main window on a clean settings folder and a scratch folder for zone files.
+    /// </summary>
+    class Editor : IDisposable
+    {
+        public Form1 Main;
+        public string Dir;
+
+        public Editor()
+        {
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            if (Directory.Exists(Path.Combine(home, "Worldmancer")))
+                Directory.Delete(Path.Combine(home, "Worldmancer"), true);
+            Settings.ResetToDefaults();
+            Settings.strLastFileOpened = null;
+            Settings.strLastZonesOpened = null;
+            Dir = Path.Combine(Path.GetTempPath(), "wm2test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            Main = new Form1();
+        }
+
+        public string Write(string name, string text)
+        {
+            string path = Path.Combine(Dir, name);
+            File.WriteAllText(path, text.Replace("\r\n", "\n"));
+            return path;
+        }
+
+        public void Dispose()
+        {
+            Main.Dispose();
+            Directory.Delete(Dir, true);
+        }
+    }
+}
