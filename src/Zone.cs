@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace Worldmancer2
@@ -459,7 +460,7 @@ namespace Worldmancer2
                 return;
             }
             strOriginalWldFileNameWithPath = XmlPathBeside(strOriginalWldFileNameWithPath, Form1.WldExtension);
-            RoomsToXml().Save(strOriginalWldFileNameWithPath);
+            SaveXml(RoomsToXml(), strOriginalWldFileNameWithPath);
         }
 
         public void SaveRoomsXmlAs()
@@ -468,7 +469,17 @@ namespace Worldmancer2
             if (path == null)
                 return;
             strOriginalWldFileNameWithPath = path;
-            RoomsToXml().Save(path);
+            SaveXml(RoomsToXml(), path);
+        }
+
+        // Line breaks in the texts are written as character references, so "\r\n" reads back whole
+        private static void SaveXml(XDocument doc, string path)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            settings.NewLineHandling = NewLineHandling.Entitize;
+            using (XmlWriter writer = XmlWriter.Create(path, settings))
+                doc.Save(writer);
         }
 
         /// <summary>
@@ -509,7 +520,7 @@ namespace Worldmancer2
                 strOriginalObjFileNameWithPath = strOriginalWldFileNameWithPath;
             }
             strOriginalObjFileNameWithPath = XmlPathBeside(strOriginalObjFileNameWithPath, Form1.ObjExtension);
-            ObjLoader.ObjsToXml(this).Save(strOriginalObjFileNameWithPath);
+            SaveXml(ObjLoader.ObjsToXml(this), strOriginalObjFileNameWithPath);
         }
 
         public void SaveObjsXmlAs()
@@ -518,7 +529,7 @@ namespace Worldmancer2
             if (path == null)
                 return;
             strOriginalObjFileNameWithPath = path;
-            ObjLoader.ObjsToXml(this).Save(path);
+            SaveXml(ObjLoader.ObjsToXml(this), path);
         }
 
         //---- Mobs: no mob record is kept, so there is nothing to load or save.

@@ -63,6 +63,24 @@ namespace Worldmancer2.Tests
             return path;
         }
 
+        // Copies a file of the tests' Data folder into the scratch folder
+        public string Copy(string name)
+        {
+            string path = Path.Combine(Dir, name);
+            File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Editor).Assembly.CodeBase).LocalPath), "Data", name), path);
+            return path;
+        }
+
+        public RoomData Room(int vnum)
+        {
+            return Main.GetRoomForVnum(vnum);
+        }
+
+        public string Status
+        {
+            get { return Priv.Get<ToolStripStatusLabel>(Main, "toolStripStatusLabel1").Text; }
+        }
+
         public void Dispose()
         {
             Main.Dispose();
