@@ -9,7 +9,7 @@ namespace Worldmancer2
         {
             InitializeComponent();
             labelName.Text = "Worldmancer 2.0, an area editor";
-            labelVersion.Text = "Version " + Application.ProductVersion;
+            labelVersion.Text = "Version " + typeof(Form_About).Assembly.GetName().Version.ToString();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
