@@ -89,6 +89,9 @@ namespace Worldmancer2
             }
             HoverTimer.Elapsed += OnTimedMouseHover;
 
+            // The update check's thread hands its menu changes to this window's thread, which
+            // needs the window's handle for that.
+            this.CreateHandle();
             this.CheckForUpdates();
         }
 

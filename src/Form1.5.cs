@@ -88,6 +88,11 @@ namespace Worldmancer2
 
         public void RemoveKeyFromMenu(string key)
         {
+            if (this.menuStrip1.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(RemoveKeyFromMenu), key);
+                return;
+            }
             ToolStripItem[] items = menuStrip1.Items.Find(key, true);
             for (int i = 0; i < items.Length; ++i)
             {

@@ -75,9 +75,10 @@ namespace Worldmancer2.Tests
                 File.Copy(Assembly.GetEntryAssembly().Location, Path.Combine(folder, "Worldmancer2.exe"));
                 FileServer server = Serve(folder);
 
+                bool bChecking = false;
+                Priv.Get<MenuStrip>(ed.Main, "menuStrip1").ItemAdded += (s, e) => bChecking |= e.Item.Name == "UpdateCheck";
                 ed.Main.CheckForUpdates(server.EndPoint);
-                Assert.True(PumpUntil(() => Has(ed, "UpdateCheck")));
-                Assert.True(PumpUntil(() => !Has(ed, "UpdateCheck") && ed.Main.fileServerConnection == null));
+                Assert.True(PumpUntil(() => bChecking && !Has(ed, "UpdateCheck") && ed.Main.fileServerConnection == null));
                 Assert.False(Has(ed, "UpdateCheckAvailable"));
                 server.Stop();
             }
@@ -141,7 +142,7 @@ namespace Worldmancer2.Tests
                 closed.Stop();
 
                 ed.Main.CheckForUpdates(nobody);
-                Assert.True(PumpUntil(() => Has(ed, "UpdateCheckCouldNotConnect") && !Has(ed, "UpdateCheck")));
+                Assert.True(PumpUntil(() => Has(ed, "UpdateCheckCouldNotConnect") && !Has(ed, "UpdateCheck") && ed.Main.fileServerConnection == null));
                 Assert.Equal("   Could not connect to update server.", Priv.Get<MenuStrip>(ed.Main, "menuStrip1").Items.Find("UpdateCheckCouldNotConnect", true)[0].Text);
                 Assert.Null(ed.Main.fileServerConnection);
             }
