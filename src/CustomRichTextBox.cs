@@ -26,7 +26,9 @@ namespace Worldmancer2 {
         /// </summary>
         public void SuspendDrawing()
         {
-            SendMessage(Handle, WM_SETREDRAW, false, 0);
+            // Off Windows the message is not Windows' own, and it drops the text's colours.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SendMessage(Handle, WM_SETREDRAW, false, 0);
         }
 
         /// <summary>
@@ -36,7 +38,8 @@ namespace Worldmancer2 {
         {
             // Redraw is turned back on, but the window does not repaint by itself; Refresh forces
             // it.
-            SendMessage(Handle, WM_SETREDRAW, true, 0);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SendMessage(Handle, WM_SETREDRAW, true, 0);
             Refresh();
         }
     }

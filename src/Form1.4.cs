@@ -90,7 +90,7 @@ namespace Worldmancer2
             HoverTimer.Elapsed += OnTimedMouseHover;
 
             // The update check's thread hands its menu changes to this window's thread, which
-            // needs the window's handle for that.
+            // needs the window's handle for that (the menu's own handle comes later).
             this.CreateHandle();
             this.CheckForUpdates();
         }

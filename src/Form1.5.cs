@@ -88,7 +88,7 @@ namespace Worldmancer2
 
         public void RemoveKeyFromMenu(string key)
         {
-            if (this.menuStrip1.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 this.Invoke(new Action<string>(RemoveKeyFromMenu), key);
                 return;

@@ -1234,7 +1234,7 @@ namespace Worldmancer2
         /// </summary>
         public void AddMenuStrip1Item(ToolStripMenuItem menuItem)
         {
-            if (this.menuStrip1.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 AddMenuStrip1ItemCallback d = new AddMenuStrip1ItemCallback(AddMenuStrip1Item);
                 this.Invoke(d, new object[] { menuItem });
