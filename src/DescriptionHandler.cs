@@ -656,8 +656,9 @@ public class DescriptionHandler
                     curSection.Append(ch);
                 }
             }
-            //make added sections join the line
-            Utils.StripLeadingWhitespace(ref sLine);
+            //make added sections join the line; a first line keeps its indent
+            if (buffer.Length != 0)
+                Utils.StripLeadingWhitespace(ref sLine);
             if (curSection.Length > 0)
             {
                 sLine.Append(' ');

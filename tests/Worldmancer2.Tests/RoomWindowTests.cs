@@ -18,19 +18,12 @@ namespace Worldmancer2.Tests
             return ed;
         }
 
-        static MouseEventArgs AtRoom(Editor ed, RoomData room, MouseButtons button, int clicks)
-        {
-            int x = (int)Priv.Call(ed.Main, "GetRoomScreenX", room) + 3;
-            int y = (int)Priv.Call(ed.Main, "GetRoomScreenY", room) + 3;
-            return new MouseEventArgs(button, clicks, x, y, 0);
-        }
-
         [Fact]
         public void DoubleClickingARoomOpensTheRoomWindowWhichEditsAndFollowsTheSelection()
         {
             using (Editor ed = Loaded())
             {
-                Priv.Call(ed.Main, "pictureBoxRooms_MouseDown", null, AtRoom(ed, ed.Room(3402), MouseButtons.Left, 2));
+                ed.Mouse("MouseDown", ed.At(ed.Room(3402), MouseButtons.Left, 2));
                 Form_Room form = Owned<Form_Room>(ed.Main);
                 Assert.Same(ed.Room(3402), form.currentRoom);
                 Assert.Equal("3402", Priv.Get<Label>(form, "labelVnum").Text);
@@ -41,7 +34,7 @@ namespace Worldmancer2.Tests
                 Assert.Equal((int)SectorTypes.SECT_FOREST, ed.Room(3402).sector_type);
                 Assert.Equal((int)WaterTypes.WATER_RIVER, ed.Room(3402).water_type);
 
-                Priv.Call(ed.Main, "pictureBoxRooms_MouseDown", null, AtRoom(ed, ed.Room(3400), MouseButtons.Left, 1));
+                ed.Mouse("MouseDown", ed.At(ed.Room(3400), MouseButtons.Left, 1));
                 Assert.Same(ed.Room(3400), form.currentRoom);
 
                 Priv.Call(ed.Main, "CopyRoomValues", ed.Room(3402));

@@ -76,6 +76,19 @@ namespace Worldmancer2.Tests
             return Main.GetRoomForVnum(vnum);
         }
 
+        // A mouse event a few pixels inside a room's square on the map
+        public MouseEventArgs At(RoomData room, MouseButtons button, int clicks, int dx = 3, int dy = 3)
+        {
+            int x = (int)Priv.Call(Main, "GetRoomScreenX", room) + dx;
+            int y = (int)Priv.Call(Main, "GetRoomScreenY", room) + dy;
+            return new MouseEventArgs(button, clicks, x, y, 0);
+        }
+
+        public void Mouse(string handler, MouseEventArgs e)
+        {
+            Priv.Call(Main, "pictureBoxRooms_" + handler, null, e);
+        }
+
         public string Status
         {
             get { return Priv.Get<ToolStripStatusLabel>(Main, "toolStripStatusLabel1").Text; }

@@ -54,7 +54,7 @@ namespace Worldmancer2.Tests
         }
 
         // Closes message boxes and the progress window's Cancel as soon as they show
-        static System.Windows.Forms.Timer Answer(Action<Form> answer)
+        internal static System.Windows.Forms.Timer Answer(Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
