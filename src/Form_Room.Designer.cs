@@ -91,6 +91,7 @@ namespace Worldmancer2
             this.richTextBoxName.Name = "richTextBoxName";
             this.richTextBoxName.Size = new System.Drawing.Size(460, 24);
             this.richTextBoxName.BackColor = System.Drawing.Color.Black;
+            this.richTextBoxName.ForeColor = System.Drawing.Color.LightGray;
             this.richTextBoxName.ReadOnly = true;
             this.richTextBoxName.Multiline = false;
             // 
@@ -100,6 +101,7 @@ namespace Worldmancer2
             this.richTextBoxDesc.Name = "richTextBoxDesc";
             this.richTextBoxDesc.Size = new System.Drawing.Size(460, 140);
             this.richTextBoxDesc.BackColor = System.Drawing.Color.Black;
+            this.richTextBoxDesc.ForeColor = System.Drawing.Color.LightGray;
             this.richTextBoxDesc.ReadOnly = true;
             // 
             // labelSector
