@@ -46,7 +46,7 @@ namespace Worldmancer2
                 Rectangle rect = GetObjRect(i);
                 e.Graphics.FillRectangle(Brushes.LightGray, rect);
                 ControlPaint.DrawBorder(e.Graphics, rect, Color.Gray, ButtonBorderStyle.Solid);
-                e.Graphics.DrawString((obj.item_number - obj.zone * 100).ToString(), Settings.NumberFont, Settings.NumberBrush, rect.X + 2, rect.Y + 4);
+                e.Graphics.DrawString(obj.item_number.ToString(), Settings.NumberFont, Settings.NumberBrush, rect.X, rect.Y + 4);
                 if (obj == MainForm.SelectedObj)
                 {
                     rect.Inflate(2, 2);
