@@ -171,10 +171,10 @@ namespace Worldmancer2.Tests
                     if (zone.world[i] == null)
                         zone.world[i] = new RoomData { number = 3400 + i, zone = 34 };
                 string said = null;
-                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { said = f.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("vnums")) ?? f.Text; f.Close(); } }))
+                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { said = Priv.MessageText(f); f.Close(); } }))
                     Priv.Click(ed.Main, "createRoomUpToolStripMenuItem1_Click");
 
-                Assert.NotNull(said);
+                Assert.Contains("Zone has no more vnums!", said);
                 Assert.Same(ed.Room(3400), ed.Main.SelectedRoom);
             }
         }

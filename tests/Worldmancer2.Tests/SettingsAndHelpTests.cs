@@ -82,6 +82,11 @@ namespace Worldmancer2.Tests
                 FormHotkeys keys = Open<FormHotkeys>(ed, "hotkeysToolStripMenuItem_Click");
                 Assert.Contains("Ctrl+L", Priv.Get<TextBox>(keys, "textBoxHotkeys").Text);
 
+                string changes = null;
+                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { changes = Priv.MessageText(f); f.Close(); } }))
+                    Priv.Click(ed.Main, "viewChangelogToolStripMenuItem_Click");
+                Assert.Contains("08/20/2014", changes);
+
                 Form_About about = Open<Form_About>(ed, "aboutToolStripMenuItem_Click");
                 Assert.Equal("Version 2.0.0.0", Priv.Get<Label>(about, "labelVersion").Text);
             }

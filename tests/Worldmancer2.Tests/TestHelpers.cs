@@ -28,6 +28,12 @@ namespace Worldmancer2.Tests
             return m.Invoke(o, args);
         }
 
+        // The text a message box shows
+        public static string MessageText(Form box)
+        {
+            return string.Join(" ", box.GetType().GetFields(All).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+        }
+
         // Calls a menu or button handler
         public static void Click(object o, string handler)
         {

@@ -150,9 +150,15 @@ namespace Worldmancer2.Tests
         [Fact]
         public void FlagLettersCountFromADifferentEndInWorldAndRomFiles()
         {
-            Assert.Equal(1L | (1L << 26), Zone.ParseFlags("aA", false));
-            Assert.Equal(1L | (1L << 26), Zone.ParseFlags("Aa", true));
-            Assert.Equal(8L, Zone.ParseFlags("8", false));
+            using (Editor ed = new Editor())
+            {
+                ed.Main.LoadAreaFile(ed.Write("38.wld", Room(3800, "aA", "") + Room(3801, "12", "")));
+                ed.Main.LoadAreaFile(ed.Write("39.are", "#ROOMS\n" + Room(3900, "Aa", "") + "#0\n"));
+
+                Assert.Equal(1L | (1L << 26), ed.Room(3800).room_flags);
+                Assert.Equal(12L, ed.Room(3801).room_flags);
+                Assert.Equal(1L | (1L << 26), ed.Room(3900).room_flags);
+            }
         }
 
         [Fact]
@@ -167,18 +173,6 @@ namespace Worldmancer2.Tests
                 Assert.Equal((int)ExitFlags.EX_ISDOOR, ed.Room(3700).dir_option[(int)Dirs.NORTH].exit_info);
                 Assert.Equal(0, ed.Room(3700).dir_option[(int)Dirs.EAST].exit_info);
             }
-        }
-
-        [Fact]
-        public void AFullZoneHasNoFreeRoomSlot()
-        {
-            Zone zone = new Zone { number = 34, top = 3499 };
-            for (int i = 0; i < Zone.MaxRooms - 1; i++)
-                zone.world[i] = new RoomData();
-            Assert.Equal(Zone.MaxRooms - 1, zone.NextAvailableRoomSlot);
-            Assert.Equal(3499, zone.VnumForSlot(zone.NextAvailableRoomSlot));
-            zone.world[Zone.MaxRooms - 1] = new RoomData();
-            Assert.Equal(-1, zone.NextAvailableRoomSlot);
         }
     }
 }
