@@ -14,16 +14,6 @@ namespace Worldmancer2.Tests
             return ed;
         }
 
-        // Presses keys on the map, as the window's key handling sees them
-        static void Press(Editor ed, Keys keys)
-        {
-            ed.Main.Show();
-            ed.Main.pictureBoxMainMap.Focus();
-            Application.DoEvents();
-            Message msg = Message.Create(ed.Main.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
-            Priv.Call(ed.Main, "ProcessCmdKey", msg, keys);
-        }
-
         [Fact]
         public void RoomsAreSelectedByClickAndByTreeItem()
         {
@@ -43,17 +33,17 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Press(ed, Keys.Up);
+                ed.Press(Keys.Up);
                 Assert.Same(ed.Room(3401), ed.Main.SelectedRoom);
-                Press(ed, Keys.U);
+                ed.Press(Keys.U);
                 Assert.Same(ed.Room(3404), ed.Main.SelectedRoom);
-                Press(ed, Keys.Add);
+                ed.Press(Keys.Add);
                 Assert.Same(ed.Room(3405), ed.Main.SelectedRoom);
-                Press(ed, Keys.Subtract);
+                ed.Press(Keys.Subtract);
                 Assert.Same(ed.Room(3404), ed.Main.SelectedRoom);
-                Press(ed, Keys.PageUp);
+                ed.Press(Keys.PageUp);
                 Assert.Equal(2, Priv.Get<int>(ed.Main, "nCurrentFloor"));
-                Press(ed, Keys.PageDown);
+                ed.Press(Keys.PageDown);
                 Assert.Equal(1, Priv.Get<int>(ed.Main, "nCurrentFloor"));
             }
         }
@@ -101,9 +91,9 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Press(ed, Keys.Control | Keys.Up);
+                ed.Press(Keys.Control | Keys.Up);
                 Assert.Same(ed.Room(3401), ed.Main.SelectedRoom);
-                Press(ed, Keys.Control | Keys.Left);
+                ed.Press(Keys.Control | Keys.Left);
                 Assert.Equal(3406, ed.Main.SelectedRoom.number);
                 Assert.Equal(3406, ed.Room(3401).dir_option[(int)Dirs.WEST].to_room);
 

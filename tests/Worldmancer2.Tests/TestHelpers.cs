@@ -95,6 +95,21 @@ namespace Worldmancer2.Tests
             Priv.Call(Main, "pictureBoxRooms_" + handler, null, e);
         }
 
+        // Presses keys on the map, as the window's key handling sees them
+        public void Press(Keys keys)
+        {
+            Main.Show();
+            for (int i = 0; i < 200 && !Main.pictureBoxMainMap.Focused; i++)
+            {
+                Main.Activate();
+                Main.pictureBoxMainMap.Focus();
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(Main.pictureBoxMainMap.Focused);
+            Priv.Call(Main, "ProcessCmdKey", Message.Create(Main.Handle, 0x100, IntPtr.Zero, IntPtr.Zero), keys);
+        }
+
         public string Status
         {
             get { return Priv.Get<ToolStripStatusLabel>(Main, "toolStripStatusLabel1").Text; }

@@ -81,10 +81,7 @@ namespace Worldmancer2.Tests
                 Assert.Same(ed.Room(3404), ed.Main.SelectedRoom);
                 Assert.Equal(1, Priv.Get<int>(ed.Main, "nCurrentFloor"));
 
-                ed.Main.Show();
-                ed.Main.pictureBoxMainMap.Focus();
-                Application.DoEvents();
-                Priv.Call(ed.Main, "ProcessCmdKey", Message.Create(ed.Main.Handle, 0x100, System.IntPtr.Zero, System.IntPtr.Zero), Keys.Control | Keys.F);
+                ed.Press(Keys.Control | Keys.F);
                 find = ed.Main.OwnedForms.OfType<Form_Find>().Last();
                 Run(find, "textBoxFind", "farmyard", "buttonFind_Click");
                 Assert.Same(ed.Room(3402), ed.Main.SelectedRoom);
