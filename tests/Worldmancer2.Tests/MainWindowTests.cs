@@ -161,7 +161,7 @@ namespace Worldmancer2.Tests
                     if (zone.world[i] == null)
                         zone.world[i] = new RoomData { number = 3400 + i, zone = 34 };
                 string said = null;
-                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { said = Priv.MessageText(f); f.Close(); } }))
+                using (UpdateTests.Answer(f => { if (Priv.MessageText(f).Contains("vnums")) { said = Priv.MessageText(f); f.Close(); } }))
                     Priv.Click(ed.Main, "createRoomUpToolStripMenuItem1_Click");
 
                 Assert.Contains("Zone has no more vnums!", said);
@@ -299,7 +299,7 @@ namespace Worldmancer2.Tests
             using (Editor ed = Loaded())
             {
                 ed.Main.LoadAreaFile(ed.Write("35.wld", "#3500\nA lane~\nA lane.\n~\n35 0 1\nS\n$~\n"));
-                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) f.DialogResult = DialogResult.Yes; }))
+                using (UpdateTests.Answer(f => { if (Priv.MessageText(f).Contains("remove zone 34")) f.DialogResult = DialogResult.Yes; }))
                     Priv.Click(ed.Main, "removeAreaToolStripMenuItem_Click");
 
                 Assert.Equal(new[] { 35 }, ed.Main.ZoneList.Select(z => z.number));

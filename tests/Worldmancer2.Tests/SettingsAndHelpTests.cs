@@ -83,7 +83,7 @@ namespace Worldmancer2.Tests
                 Assert.Contains("Ctrl+L", Priv.Get<TextBox>(keys, "textBoxHotkeys").Text);
 
                 string changes = null;
-                using (UpdateTests.Answer(f => { if (f.GetType().Name.Contains("MessageBox")) { changes = Priv.MessageText(f); f.Close(); } }))
+                using (UpdateTests.Answer(f => { if (Priv.MessageText(f).Contains("08/20/2014")) { changes = Priv.MessageText(f); f.Close(); } }))
                     Priv.Click(ed.Main, "viewChangelogToolStripMenuItem_Click");
                 Assert.Contains("08/20/2014", changes);
 

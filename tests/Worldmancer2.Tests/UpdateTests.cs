@@ -154,7 +154,7 @@ namespace Worldmancer2.Tests
             using (Editor ed = Started())
             {
                 FileServer server = Serve(Directory.CreateDirectory(Path.Combine(ed.Dir, "server")).FullName);
-                using (Answer(f => { if (f.GetType().Name.Contains("MessageBox")) f.Close(); }))
+                using (Answer(f => { if (Priv.MessageText(f).Contains("not found on file server")) f.Close(); }))
                 {
                     ed.Main.CheckForUpdates(server.EndPoint);
                     Assert.True(PumpUntil(() => ed.Status == "File not found!" && ed.Main.fileServerConnection == null));
