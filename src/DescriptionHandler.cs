@@ -241,6 +241,8 @@ public class DescriptionHandler
     public static void SetColoredTextOnRichEdit(RichTextBox rBox, string strText)
     {
         if (strText == null) return;
+        // Mono drops the colours of a box whose handle is made after they are given
+        IntPtr handle = rBox.Handle;
         StringBuilder buf = new StringBuilder(strText.Length);
         rBox.Text = "";
         Color color = GetColorForCode('w');

@@ -76,8 +76,6 @@ namespace Worldmancer2
             {
                 this.LoadLastArea();
                 this.AssignCoordinates(this.BaseRoom);
-                // Under Mono the boxes drop colours given before the window shows: give them again
-                this.Shown += this.buttonAbortDesc_Click;
             }
 
             if (this.objectsPanelToolStripMenuItem.Checked)

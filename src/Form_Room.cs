@@ -27,8 +27,6 @@ namespace Worldmancer2
             Utils.SetupComboBox(comboBoxOreType, Enum.GetNames(typeof(Ores)));
             comboBoxOreType.Items.RemoveAt((int)Ores.NUM_ORES);
             SwitchRoom(mainForm.SelectedRoom);
-            // Text coloured before the window shows is drawn in one colour under Mono
-            Shown += (s, e) => SwitchRoom(currentRoom);
         }
 
         public void SwitchRoom(RoomData room)
