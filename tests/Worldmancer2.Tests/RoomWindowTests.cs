@@ -6,11 +6,6 @@ namespace Worldmancer2.Tests
 {
     public class RoomWindowTests
     {
-        static T Owned<T>(Form owner) where T : Form
-        {
-            return owner.OwnedForms.OfType<T>().Last();
-        }
-
         static Editor Loaded()
         {
             Editor ed = new Editor();
@@ -24,7 +19,7 @@ namespace Worldmancer2.Tests
             using (Editor ed = Loaded())
             {
                 ed.Mouse("MouseDown", ed.At(ed.Room(3402), MouseButtons.Left, 2));
-                Form_Room form = Owned<Form_Room>(ed.Main);
+                Form_Room form = ed.Main.OwnedForms.OfType<Form_Room>().Last();
                 Assert.Same(ed.Room(3402), form.currentRoom);
                 Assert.Equal("3402", Priv.Get<Label>(form, "labelVnum").Text);
                 Assert.StartsWith("Chickens everywhere.", Priv.Get<CustomRichTextBox>(form, "richTextBoxDesc").Text);
@@ -48,8 +43,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Priv.Click(ed.Main, "editEastExitToolStripMenuItem_Click");
-                Form_Exit form = Owned<Form_Exit>(ed.Main);
+                Form_Exit form = ed.Open<Form_Exit>("editEastExitToolStripMenuItem_Click");
                 Assert.Equal("3402", Priv.Get<TextBox>(form, "textBoxToRoom").Text);
                 Assert.True(Priv.Get<CheckBox>(form, "checkBoxDoor").Checked);
                 Priv.Get<TextBox>(form, "textBoxKeyword").Text = "gate wooden";
@@ -60,8 +54,7 @@ namespace Worldmancer2.Tests
                 Assert.Equal(3411, gate.key);
 
                 ed.Main.Select(ed.Room(3403));
-                Priv.Click(ed.Main, "editSouthExitToolStripMenuItem_Click");
-                form = Owned<Form_Exit>(ed.Main);
+                form = ed.Open<Form_Exit>("editSouthExitToolStripMenuItem_Click");
                 Priv.Get<TextBox>(form, "textBoxToRoom").Text = "3402";
                 Priv.Click(form, "buttonSave_Click");
                 Assert.Equal(3402, ed.Room(3403).dir_option[(int)Dirs.SOUTH].to_room);
@@ -75,8 +68,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Priv.Click(ed.Main, "editWestExitToolStripMenuItem_Click");
-                Form_Exit form = Owned<Form_Exit>(ed.Main);
+                Form_Exit form = ed.Open<Form_Exit>("editWestExitToolStripMenuItem_Click");
                 Priv.Get<TextBox>(form, "textBoxToRoom").Text = "west";
                 Priv.Click(form, "buttonSave_Click");
                 Assert.Null(ed.Room(3400).dir_option[(int)Dirs.WEST]);
@@ -93,8 +85,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Priv.Click(ed.Main, "buttonFlags_Click");
-                Form_Flag form = Owned<Form_Flag>(ed.Main);
+                Form_Flag form = ed.Open<Form_Flag>("buttonFlags_Click");
                 FlowLayoutPanel boxes = Priv.Get<FlowLayoutPanel>(form, "flowLayoutPanelFlags");
                 Assert.True(((CheckBox)boxes.Controls[0]).Checked);
                 ((CheckBox)boxes.Controls[0]).Checked = false;
@@ -112,8 +103,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = Loaded())
             {
-                Priv.Click(ed.Main, "mineToolStripMenuItem_Click");
-                Form_Mine form = Owned<Form_Mine>(ed.Main);
+                Form_Mine form = ed.Open<Form_Mine>("mineToolStripMenuItem_Click");
                 Priv.Get<ComboBox>(form, "comboBoxOreType").SelectedIndex = (int)Ores.ORE_METAL;
                 Assert.Equal(Constants.metals.Length, Priv.Get<ComboBox>(form, "comboBoxOreKind").Items.Count);
                 Priv.Get<ComboBox>(form, "comboBoxOreKind").SelectedIndex = (int)Metals.METAL_IRON;

@@ -7,18 +7,12 @@ namespace Worldmancer2.Tests
 {
     public class SettingsAndHelpTests
     {
-        static T Open<T>(Editor ed, string handler) where T : Form
-        {
-            Priv.Click(ed.Main, handler);
-            return ed.Main.OwnedForms.OfType<T>().Last();
-        }
-
         [Fact]
         public void OptionsAreSavedAndReadBackAtTheNextStart()
         {
             using (Editor ed = new Editor())
             {
-                Form_Options form = Open<Form_Options>(ed, "optionsToolStripMenuItem_Click");
+                Form_Options form = ed.Open<Form_Options>("optionsToolStripMenuItem_Click");
                 Priv.Get<CheckBox>(form, "checkBoxAutoLoad").Checked = false;
                 Priv.Get<TextBox>(form, "textBoxFolder").Text = ed.Dir;
                 Priv.Get<TextBox>(form, "textBoxScale").Text = "2.5";
@@ -42,7 +36,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = new Editor())
             {
-                Form_Options form = Open<Form_Options>(ed, "optionsToolStripMenuItem_Click");
+                Form_Options form = ed.Open<Form_Options>("optionsToolStripMenuItem_Click");
                 Priv.Get<TextBox>(form, "textBoxScale").Text = "big";
                 Priv.Click(form, "buttonSave_Click");
 
@@ -79,7 +73,7 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = new Editor())
             {
-                FormHotkeys keys = Open<FormHotkeys>(ed, "hotkeysToolStripMenuItem_Click");
+                FormHotkeys keys = ed.Open<FormHotkeys>("hotkeysToolStripMenuItem_Click");
                 Assert.Contains("Ctrl+L", Priv.Get<TextBox>(keys, "textBoxHotkeys").Text);
 
                 string changes = null;
@@ -87,7 +81,7 @@ namespace Worldmancer2.Tests
                     Priv.Click(ed.Main, "viewChangelogToolStripMenuItem_Click");
                 Assert.Contains("08/20/2014", changes);
 
-                Form_About about = Open<Form_About>(ed, "aboutToolStripMenuItem_Click");
+                Form_About about = ed.Open<Form_About>("aboutToolStripMenuItem_Click");
                 Assert.Equal("Version 2.0.0.0", Priv.Get<Label>(about, "labelVersion").Text);
             }
         }

@@ -95,6 +95,13 @@ namespace Worldmancer2.Tests
             Priv.Call(Main, "pictureBoxRooms_" + handler, null, e);
         }
 
+        // Opens a window through a menu or button handler of the main window
+        public T Open<T>(string handler) where T : Form
+        {
+            Priv.Click(Main, handler);
+            return Main.OwnedForms.OfType<T>().Last();
+        }
+
         // Presses keys on the map, as the window's key handling sees them
         public void Press(Keys keys)
         {

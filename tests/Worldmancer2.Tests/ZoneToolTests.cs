@@ -7,12 +7,6 @@ namespace Worldmancer2.Tests
 {
     public class ZoneToolTests
     {
-        static T Open<T>(Editor ed, string handler) where T : Form
-        {
-            Priv.Click(ed.Main, handler);
-            return ed.Main.OwnedForms.OfType<T>().Last();
-        }
-
         static string Run(Form form, string box, string text, string button)
         {
             Priv.Get<TextBox>(form, box).Text = text;
@@ -25,10 +19,10 @@ namespace Worldmancer2.Tests
         {
             using (Editor ed = new Editor())
             {
-                Run(Open<Form_NewZone>(ed, "newZoneToolStripMenuItem_Click"), "textBoxZone", "35", "buttonCreate_Click");
+                Run(ed.Open<Form_NewZone>("newZoneToolStripMenuItem_Click"), "textBoxZone", "35", "buttonCreate_Click");
                 Assert.Equal("Zone 35", Priv.Get<CustomTreeView>(ed.Main, "customTreeViewRooms").Nodes[0].Text);
 
-                Run(Open<Form_Create>(ed, "newRoomToolStripMenuItem_Click"), "textBoxVnum", "3500", "buttonCreate_Click");
+                Run(ed.Open<Form_Create>("newRoomToolStripMenuItem_Click"), "textBoxVnum", "3500", "buttonCreate_Click");
                 Assert.Equal(3500, ed.Main.SelectedRoom.number);
 
                 ed.Main.AddRoomInDirOrMove(ed.Main.SelectedRoom, Dirs.EAST);
@@ -43,16 +37,16 @@ namespace Worldmancer2.Tests
             using (Editor ed = new Editor())
             {
                 ed.Main.LoadAreaFile(ed.Copy("34.wld"));
-                Form_NewZone zone = Open<Form_NewZone>(ed, "newZoneToolStripMenuItem_Click");
+                Form_NewZone zone = ed.Open<Form_NewZone>("newZoneToolStripMenuItem_Click");
                 Assert.Equal("Zone 34 is already loaded.", Run(zone, "textBoxZone", "34", "buttonCreate_Click"));
                 Assert.Single(ed.Main.ZoneList);
 
-                Form_Create room = Open<Form_Create>(ed, "newRoomToolStripMenuItem_Click");
+                Form_Create room = ed.Open<Form_Create>("newRoomToolStripMenuItem_Click");
                 Assert.Equal("Room 3401 already exists.", Run(room, "textBoxVnum", "3401", "buttonCreate_Click"));
                 Assert.Equal("No loaded zone holds vnum 4000.", Run(room, "textBoxVnum", "4000", "buttonCreate_Click"));
                 Assert.Equal(6, ed.Main.RoomList.Count);
 
-                Form_Create mob = Open<Form_Create>(ed, "newMobToolStripMenuItem_Click");
+                Form_Create mob = ed.Open<Form_Create>("newMobToolStripMenuItem_Click");
                 Assert.StartsWith("No mob records", Run(mob, "textBoxVnum", "3420", "buttonCreate_Click"));
             }
         }
@@ -63,7 +57,7 @@ namespace Worldmancer2.Tests
             using (Editor ed = new Editor())
             {
                 ed.Main.LoadAreaFile(ed.Copy("34.wld"));
-                Run(Open<Form_Create>(ed, "newObjToolStripMenuItem_Click"), "textBoxVnum", "3410", "buttonCreate_Click");
+                Run(ed.Open<Form_Create>("newObjToolStripMenuItem_Click"), "textBoxVnum", "3410", "buttonCreate_Click");
 
                 Assert.Equal(3410, ed.Main.SelectedObj.item_number);
                 Assert.Equal("3410 - an unfinished object  ", Priv.Get<CustomTreeView>(ed.Main, "customTreeViewObjs").Nodes[0].Nodes[0].Text);
@@ -76,7 +70,7 @@ namespace Worldmancer2.Tests
             using (Editor ed = new Editor())
             {
                 ed.Main.LoadAreaFile(ed.Copy("34.wld"));
-                Form_Find find = Open<Form_Find>(ed, "roomToolStripMenuItemSelectRoom_Click");
+                Form_Find find = ed.Open<Form_Find>("roomToolStripMenuItemSelectRoom_Click");
                 Run(find, "textBoxFind", "3404", "buttonFind_Click");
                 Assert.Same(ed.Room(3404), ed.Main.SelectedRoom);
                 Assert.Equal(1, Priv.Get<int>(ed.Main, "nCurrentFloor"));
@@ -86,7 +80,7 @@ namespace Worldmancer2.Tests
                 Run(find, "textBoxFind", "farmyard", "buttonFind_Click");
                 Assert.Same(ed.Room(3402), ed.Main.SelectedRoom);
 
-                find = Open<Form_Find>(ed, "roomToolStripMenuItemSelectRoom_Click");
+                find = ed.Open<Form_Find>("roomToolStripMenuItemSelectRoom_Click");
                 Assert.Equal("Nothing found for '3499'.", Run(find, "textBoxFind", "3499", "buttonFind_Click"));
                 Assert.StartsWith("Enter a vnum", Run(find, "textBoxFind", " ", "buttonFind_Click"));
             }
@@ -106,7 +100,7 @@ namespace Worldmancer2.Tests
                 ed.Room(3403).ground = 3402;
                 ed.Main.Select(ed.Room(3400));
 
-                Form_Renumber form = Open<Form_Renumber>(ed, "renumberZoneToolStripMenuItem_Click");
+                Form_Renumber form = ed.Open<Form_Renumber>("renumberZoneToolStripMenuItem_Click");
                 Assert.Equal("Zone 35 is already loaded.", Run(form, "textBoxNewZone", "35", "buttonRenumber_Click"));
                 Run(form, "textBoxNewZone", "36", "buttonRenumber_Click");
 
@@ -137,7 +131,7 @@ namespace Worldmancer2.Tests
                 ed.Room(3403).name = "A dusty road";
                 ed.Room(3403).PrepareNoColorDescs();
 
-                Form_RenameRooms form = Open<Form_RenameRooms>(ed, "roomsToolStripMenuItem_Click");
+                Form_RenameRooms form = ed.Open<Form_RenameRooms>("roomsToolStripMenuItem_Click");
                 Assert.Equal("A dusty road", Priv.Get<TextBox>(form, "textBoxOldName").Text);
                 Assert.Equal("2 room(s) renamed.", Run(form, "textBoxNewName", "The old road", "buttonRename_Click"));
 
