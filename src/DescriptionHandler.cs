@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
@@ -234,7 +235,7 @@ public class DescriptionHandler
     }
 
     /// <summary>
-    /// Each code flushes the text gathered so far in the colour that was active before it; text
+    /// Each code that changes the colour ends a run in the colour that was active before it; text
     /// before the first code is 'w'. "&amp;&amp;" is treated as a code with '&amp;' as its char,
     /// not as a literal ampersand.
     /// </summary>
@@ -244,6 +245,8 @@ public class DescriptionHandler
         // Mono drops the colours of a box whose handle is made after they are given
         IntPtr handle = rBox.Handle;
         StringBuilder buf = new StringBuilder(strText.Length);
+        // Mono drops a run's colour when text is appended after it, so runs are coloured last
+        List<Tuple<int, int, Color>> runs = new List<Tuple<int, int, Color>>();
         rBox.Text = "";
         Color color = GetColorForCode('w');
         bool fIdentifier = false;
@@ -256,10 +259,11 @@ public class DescriptionHandler
             else if (fIdentifier == true)
             {
                 fIdentifier = false;
+                // A code that keeps the colour joins the runs, which Mono would read apart
+                if (GetColorForCode(c) == color)
+                    continue;
                 rBox.AppendText(buf.ToString());
-                rBox.SelectionStart = index;
-                rBox.SelectionLength = buf.ToString().Length;
-                rBox.SelectionColor = color;
+                runs.Add(Tuple.Create(index, buf.ToString().Length, color));
                 // Taken from the box after appending, so the next run starts where the text really
                 // ends.
                 index = rBox.Text.Length;
@@ -275,8 +279,12 @@ public class DescriptionHandler
         if (buf.Length > 0)
         {
             rBox.AppendText(buf.ToString());
-            rBox.Select(index, buf.ToString().Length);
-            rBox.SelectionColor = color;
+            runs.Add(Tuple.Create(index, buf.ToString().Length, color));
+        }
+        foreach (Tuple<int, int, Color> run in runs)
+        {
+            rBox.Select(run.Item1, run.Item2);
+            rBox.SelectionColor = run.Item3;
         }
         rBox.SelectionLength = 0;
     }

@@ -195,6 +195,27 @@ namespace Worldmancer2.Tests
         }
 
         [Fact]
+        public void ColouredRunsFollowedByPlainTextKeepTheirCodesThroughSelectingAndSaving()
+        {
+            using (Editor ed = Loaded())
+            {
+                ed.Main.Select(ed.Room(3401));
+                RoomData road = ed.Room(3400);
+                road.name = "A first &Rred&n hall";
+                road.description = "The hall has &Gno&n door.";
+                ed.Main.Select(road);
+                ed.Main.Select(ed.Room(3401));
+                Priv.Call(ed.Main, "SaveSelectedZone");
+
+                string xml = System.IO.File.ReadAllText(System.IO.Path.Combine(ed.Dir, "34.wld.xml"));
+                Assert.Equal("&wA first &Rred&w hall&n", road.name);
+                Assert.Equal("&wThe hall has &Gno&w door.&n", road.description);
+                Assert.Contains("A first &amp;Rred&amp;w hall", xml);
+                Assert.Contains("The hall has &amp;Gno&amp;w door.", xml);
+            }
+        }
+
+        [Fact]
         public void TheDescriptionButtonsFormatClearAbortAndSetTheStartingColour()
         {
             using (Editor ed = Loaded())
