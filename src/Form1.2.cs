@@ -884,7 +884,7 @@ namespace Worldmancer2
 					RebuildRoomList();
 
 					if ( SelectedRoom == null )
-						Select( z.world[0] );
+						Select( Array.Find( z.world, r => r != null ) );
 					
 					pictureBoxMainMap.Invalidate();
 				}
@@ -895,7 +895,7 @@ namespace Worldmancer2
 					RebuildRoomList();
 
 					if ( SelectedRoom == null )
-						Select( z.world[0] );
+						Select( Array.Find( z.world, r => r != null ) );
 				}
 				break;
 			case LoadCodes.Failure:

@@ -99,6 +99,7 @@ namespace Worldmancer2
         {
             this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.L), Accelerators.Load);
             this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.S), Accelerators.Save);
+            this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.A), Accelerators.SaveAll);
             this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.C), Accelerators.Copy);
             this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.V), Accelerators.Paste);
             this._accelHash.Add(new AcceleratorKey(Keys.Control | Keys.F), Accelerators.Find);
@@ -141,6 +142,10 @@ namespace Worldmancer2
                 } else if (action == Accelerators.Save)
                 {
                     this.SaveSelectedZone();
+                    return true;
+                } else if (action == Accelerators.SaveAll)
+                {
+                    this.SaveAll();
                     return true;
                 } else if (this.pictureBoxMainMap.Focused)
                 {

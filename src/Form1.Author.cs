@@ -72,6 +72,7 @@ namespace Worldmancer2
         /// </summary>
         private void SaveAllRooms()
 		{
+			SaveSelectedRoomDesc();
 			foreach (Zone z in ZoneList) {
 				z.SaveRoomsXml();
 			}
@@ -489,6 +490,7 @@ namespace Worldmancer2
             }
             
             RebuildRoomList();
+            RebuildObjList();
 
             // select some other room in another zone, first one we find, if none, then nothing
             bool bFound = false;
@@ -512,6 +514,10 @@ namespace Worldmancer2
 
             // redraw
             pictureBoxMainMap.Invalidate();
+            if (ObjMapForm != null)
+            {
+                ObjMapForm.UpdateFromMain();
+            }
         }
 
         private void RemoveAllAreas()
@@ -524,9 +530,14 @@ namespace Worldmancer2
 
             ZoneList.Clear();
             RebuildRoomList();
+            RebuildObjList();
 
             // redraw
             pictureBoxMainMap.Invalidate();
+            if (ObjMapForm != null)
+            {
+                ObjMapForm.UpdateFromMain();
+            }
         }
 
         private void removeAreaToolStripMenuItem_Click(object sender, EventArgs e)

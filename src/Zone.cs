@@ -465,7 +465,7 @@ namespace Worldmancer2
 
         public void SaveRoomsXmlAs()
         {
-            string path = AskSaveFileName(Form1.WldExtension, strOriginalWldFileNameWithPath);
+            string path = AskSaveFileName("rooms", Form1.WldExtension, strOriginalWldFileNameWithPath);
             if (path == null)
                 return;
             strOriginalWldFileNameWithPath = path;
@@ -483,13 +483,13 @@ namespace Worldmancer2
         }
 
         /// <summary>
-        /// Asks for a file name with a save dialog; null when cancelled.
+        /// Asks for a file name with a save dialog titled with what is saved; null when cancelled.
         /// </summary>
-        private string AskSaveFileName(string strExtension, string strCurrentFile)
+        private string AskSaveFileName(string strWhat, string strExtension, string strCurrentFile)
         {
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                dialog.Title = "Save zone " + number.ToString();
+                dialog.Title = "Save " + strWhat + " of zone " + number.ToString();
                 dialog.FileName = number.ToString() + strExtension + Form1.XmlExtension;
                 dialog.InitialDirectory = strCurrentFile != null ? Path.GetDirectoryName(strCurrentFile) : Settings.strDefaultWorldFileBaseFolder;
                 dialog.Filter = "XML Files (*.xml)|*.xml|All Files (*.*)|*.*";
@@ -525,7 +525,9 @@ namespace Worldmancer2
 
         public void SaveObjsXmlAs()
         {
-            string path = AskSaveFileName(Form1.ObjExtension, strOriginalObjFileNameWithPath ?? strOriginalWldFileNameWithPath);
+            if (Array.TrueForAll(obj_proto, obj => obj == null))
+                return;
+            string path = AskSaveFileName("objects", Form1.ObjExtension, strOriginalObjFileNameWithPath ?? strOriginalWldFileNameWithPath);
             if (path == null)
                 return;
             strOriginalObjFileNameWithPath = path;

@@ -902,6 +902,7 @@ namespace Worldmancer2
 		Unspecified,
 		Load,
 		Save,
+		SaveAll,
 		Copy,
 		Paste,
 		Find,

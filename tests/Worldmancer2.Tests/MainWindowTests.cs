@@ -317,18 +317,24 @@ namespace Worldmancer2.Tests
         [Fact]
         public void RemovingTheSelectedZoneAndAllZones()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = new Editor())
             {
+                ed.Copy("34.obj");
+                string wld = ed.Copy("34.wld");
+                ed.Main.LoadAreaFile(wld);
                 ed.Main.LoadAreaFile(ed.Write("35.wld", "#3500\nA lane~\nA lane.\n~\n35 0 1\nS\n$~\n"));
                 using (UpdateTests.Answer(f => { if (Priv.MessageText(f).Contains("remove zone 34")) f.DialogResult = DialogResult.Yes; }))
                     Priv.Click(ed.Main, "removeAreaToolStripMenuItem_Click");
 
                 Assert.Equal(new[] { 35 }, ed.Main.ZoneList.Select(z => z.number));
                 Assert.Same(ed.Room(3500), ed.Main.SelectedRoom);
+                Assert.Empty(ed.Main.ObjList);
 
+                ed.Main.LoadAreaFile(wld);
                 Priv.Click(ed.Main, "removeAllAreasToolStripMenuItem_Click");
                 Assert.Empty(ed.Main.ZoneList);
                 Assert.Empty(ed.Main.RoomList);
+                Assert.Empty(ed.Main.ObjList);
                 Assert.Null(ed.Main.SelectedRoom);
             }
         }

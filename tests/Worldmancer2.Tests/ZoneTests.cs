@@ -80,6 +80,45 @@ namespace Worldmancer2.Tests
         }
 
         [Fact]
+        public void SaveAllKeepsTheTextStillBeingEdited()
+        {
+            using (Editor ed = new Editor())
+            {
+                ed.Main.LoadAreaFile(ed.Copy("34.wld"));
+                ed.Main.richTextBoxTitle.Text = "A muddy road";
+
+                Priv.Click(ed.Main, "saveAreaToolStripMenuItem_Click");
+
+                Assert.Contains("A muddy road", File.ReadAllText(Path.Combine(ed.Dir, "34.wld.xml")));
+            }
+        }
+
+        [Fact]
+        public void CtrlASavesAllZones()
+        {
+            using (Editor ed = new Editor())
+            {
+                ed.Main.LoadAreaFile(ed.Copy("34.wld"));
+
+                ed.Press(Keys.Control | Keys.A);
+
+                Assert.True(File.Exists(Path.Combine(ed.Dir, "34.wld.xml")));
+                Assert.Equal("All files saved.", ed.Status);
+            }
+        }
+
+        [Fact]
+        public void AZoneWhoseRoomsStartAfterItsHundredSelectsItsLowestRoom()
+        {
+            using (Editor ed = new Editor())
+            {
+                ed.Main.LoadAreaFile(ed.Write("36.wld", Room(3601, "0", "") + Room(3602, "0", "")));
+
+                Assert.Same(ed.Room(3601), ed.Main.SelectedRoom);
+            }
+        }
+
+        [Fact]
         public void ARomAreaFileSplitsIntoAZoneForEachHundred()
         {
             using (Editor ed = new Editor())
