@@ -142,6 +142,14 @@ namespace Worldmancer2
                 return;
             }
 
+            // Off Windows there is no command shell for the batch file, so the user is told where
+            // the new file is.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                System.Windows.Forms.MessageBox.Show("Updated Worldmancer2.exe downloaded to " + newWorldmancer2FilePathName + ".  Put it in place of " + curWorldmancer2FilePathName + " to finish the update.");
+                return;
+            }
+
             string strBatchText = "";
 
             // Build a batch file for updating.

@@ -102,7 +102,13 @@ namespace Worldmancer2.Tests
                 // the progress window has closed: the file is in
                 Assert.Equal(update, File.ReadAllBytes(Received("Worldmancer2.exe")));
                 Assert.Equal("Received file 'Worldmancer2.exe' from file server.", ed.Status);
-                // the Windows batch step that follows finds no file to install
+                // off Windows the step that follows says where the file is and the program goes on
+                string said = null;
+                using (Answer(f => { if (Priv.MessageText(f).Contains("downloaded to")) { said = Priv.MessageText(f); f.Close(); } }))
+                    Assert.True(PumpUntil(() => said != null));
+                Assert.Contains(Received("Worldmancer2.exe"), said);
+                Assert.True(File.Exists(Received("Worldmancer2.exe")));
+                Assert.False(ed.Main.IsDisposed);
                 File.Delete(Received("Worldmancer2.exe"));
                 server.Stop();
             }
