@@ -347,7 +347,7 @@ namespace Worldmancer2
         /// Copies the edited title, description and notes from the text boxes into the selected
         /// room.
         /// </summary>
-        private void SaveSelectedRoomDesc()
+        public void SaveSelectedRoomDesc()
         {
             if (SelectedRoom == null)
             {

@@ -50,12 +50,12 @@ namespace Worldmancer2
             // 
             this.labelMessage.Location = new System.Drawing.Point(12, 70);
             this.labelMessage.Name = "labelMessage";
-            this.labelMessage.Size = new System.Drawing.Size(270, 20);
+            this.labelMessage.Size = new System.Drawing.Size(270, 40);
             this.labelMessage.Text = "";
             // 
             // Form_Create
             // 
-            this.ClientSize = new System.Drawing.Size(300, 100);
+            this.ClientSize = new System.Drawing.Size(300, 120);
             this.Controls.Add(this.labelVnum);
             this.Controls.Add(this.textBoxVnum);
             this.Controls.Add(this.buttonCreate);

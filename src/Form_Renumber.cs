@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Worldmancer2
@@ -84,6 +85,13 @@ namespace Worldmancer2
 
             MainForm.RebuildRoomList();
             MainForm.RebuildObjList();
+            // The selected room is selected again, its pending edits kept, so its new vnum shows
+            RoomData selected = MainForm.SelectedRoom;
+            MainForm.SaveSelectedRoomDesc();
+            MainForm.SelectedRoom = null;
+            MainForm.Select(selected);
+            foreach (Form_ObjMap objMap in MainForm.OwnedForms.OfType<Form_ObjMap>())
+                objMap.UpdateFromMain();
             MainForm.pictureBoxMainMap.Invalidate();
             MainForm.UpdateStatus("Zone " + nOld.ToString() + " renumbered to " + nNew.ToString() + ".");
             Close();
