@@ -290,40 +290,36 @@ public class DescriptionHandler
     }
 
     /// <summary>
-    /// Walks the text, widening a one-char selection until SelectionColor turns Empty, which
-    /// happens once the selection spans two colours; then it emits the finished run with its code.
-    /// The result always ends with "&amp;n".
+    /// Reads the colour of each char and writes a code wherever the colour changes; line breaks
+    /// join the run they stand in. The result always ends with "&amp;n".
     /// </summary>
     public static string GetColoredTextFromRichEdit(CustomRichTextBox box)
     {
         string inputStr = box.Text;
         box.SuspendDrawing();
         StringBuilder outText = new StringBuilder(inputStr.Length);
-        StringBuilder curSection = new StringBuilder(inputStr.Length);
-        char cCode = 'w';
-        box.SelectionLength = 1;
-        box.SelectionStart = 0;
+        char cCode = '\0';
         for (int i = 0; i < inputStr.Length; ++i)
         {
-            if (box.SelectionColor == Color.Empty)
+            // One char at a time, since Mono misreads a selection that reaches a line break
+            if (inputStr[i] != '\r' && inputStr[i] != '\n')
             {
-                // Shrinks back to the single-colour part so its colour can be read.
-                box.SelectionLength--;
-                cCode = DescriptionHandler.GetCodeForColor(box.SelectionColor);
-                outText.Append('&');
-                outText.Append(cCode);
-                outText.Append(curSection);
-                curSection.Clear();
-                box.SelectionLength = 1;
-                box.SelectionStart = i;
+                box.Select(i, 1);
+                char c = DescriptionHandler.GetCodeForColor(box.SelectionColor);
+                if (c != cCode)
+                {
+                    // The first code also goes before the line breaks the text starts with
+                    outText.Insert(cCode == '\0' ? 0 : outText.Length, "&" + c);
+                    cCode = c;
+                }
             }
-            box.SelectionLength++;
-            curSection.Append(inputStr[i]);
+            outText.Append(inputStr[i]);
         }
-        cCode = DescriptionHandler.GetCodeForColor(box.SelectionColor);
-        outText.Append('&');
-        outText.Append(cCode);
-        outText.Append(curSection);
+        if (cCode == '\0')
+        {
+            box.Select(0, 1);
+            outText.Insert(0, "&" + DescriptionHandler.GetCodeForColor(box.SelectionColor));
+        }
         outText.Append("&n");
         box.Select(0, 0);
         box.ResumeDrawing();
@@ -378,25 +374,28 @@ public class DescriptionHandler
         {
             CustomRichTextBox thisBox = (CustomRichTextBox)sender;
             thisBox.SuspendDrawing();
-            thisBox.SelectionLength = 0;
-            thisBox.SelectionStart = thisBox.GetCharIndexFromPosition(e.Location);
-            for (int i = thisBox.SelectionStart; i <= thisBox.TextLength; i++)
+            string text = thisBox.Text;
+            int start = thisBox.GetCharIndexFromPosition(e.Location);
+            bool inRun = false;
+            Color runColor = Color.Empty;
+            // Colours from the clicked char to the end of its run one char at a time, since Mono
+            // misreads and miscolours a selection that reaches a line break; line breaks join the run
+            for (int i = start; i < text.Length; i++)
             {
-                if (i == thisBox.TextLength)
-                {
-                    thisBox.SelectionColor = color;
-                    thisBox.SelectionLength = 0;
+                if (text[i] == '\r' || text[i] == '\n')
+                    continue;
+                thisBox.Select(i, 1);
+                if (!inRun)
+                    runColor = thisBox.SelectionColor;
+                else if (thisBox.SelectionColor.ToArgb() != runColor.ToArgb())
                     break;
-                }
-                thisBox.SelectionLength += 1;
-                if (thisBox.SelectionColor == Color.Empty)
-                {
-                    thisBox.SelectionLength -= 1;
-                    thisBox.SelectionColor = color;
-                    thisBox.SelectionLength = 0;
-                    break;
-                }
+                inRun = true;
+                thisBox.SelectionColor = color;
             }
+            thisBox.Select(start, 0);
+            // With no text from the click on, the colour is set for what is typed there
+            if (!inRun)
+                thisBox.SelectionColor = color;
             thisBox.ResumeDrawing();
         }
     }

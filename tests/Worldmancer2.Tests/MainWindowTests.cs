@@ -202,16 +202,34 @@ namespace Worldmancer2.Tests
                 ed.Main.Select(ed.Room(3401));
                 RoomData road = ed.Room(3400);
                 road.name = "A first &Rred&n hall";
-                road.description = "The hall has &Gno&n door.";
+                road.description = "The hall has &Gno&n door.\r\nSecond &Yline&n here, and a &Bblue&n end.\r\nThird line &Mpink\r\n";
                 ed.Main.Select(road);
                 ed.Main.Select(ed.Room(3401));
                 Priv.Call(ed.Main, "SaveSelectedZone");
 
                 string xml = System.IO.File.ReadAllText(System.IO.Path.Combine(ed.Dir, "34.wld.xml"));
                 Assert.Equal("&wA first &Rred&w hall&n", road.name);
-                Assert.Equal("&wThe hall has &Gno&w door.&n", road.description);
+                Assert.Equal("&wThe hall has &Gno&w door.\r\nSecond &Yline&w here, and a &Bblue&w end.\r\nThird line &Mpink\r\n&n", road.description);
                 Assert.Contains("A first &amp;Rred&amp;w hall", xml);
                 Assert.Contains("The hall has &amp;Gno&amp;w door.", xml);
+            }
+        }
+
+        [Fact]
+        public void RightClickingTheDescriptionRecoloursTheClickedRunAcrossALineBreak()
+        {
+            using (Editor ed = Loaded())
+            {
+                CustomRichTextBox desc = ed.Main.richTextBoxDescription;
+                DescriptionHandler.SetColoredTextOnRichEdit(desc, "The hall has &Gno&n door.\r\nSecond &Yline&n here");
+                Priv.Call(ed.Main, "buttonBrightCyan_Click", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                System.Drawing.Point at = desc.GetPositionFromCharIndex(desc.Text.IndexOf("or."));
+                Priv.Call(ed.Main, "richTextBoxDescription_MouseUp", desc, new MouseEventArgs(MouseButtons.Right, 1, at.X + 1, at.Y + 1, 0));
+
+                System.Drawing.Color cyan = DescriptionHandler.GetColorForCode('C'), grey = DescriptionHandler.GetColorForCode('w');
+                int dot = desc.Text.IndexOf('.'), second = desc.Text.IndexOf("Second");
+                Assert.Equal(new[] { grey, cyan, cyan, cyan, cyan, DescriptionHandler.GetColorForCode('Y') },
+                    new[] { Color(desc, dot - 3), Color(desc, dot - 1), Color(desc, dot), Color(desc, second), Color(desc, second + 6), Color(desc, second + 7) });
             }
         }
 
