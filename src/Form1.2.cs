@@ -638,12 +638,6 @@ namespace Worldmancer2
 			if ( room.marked )
 				return;
 			
-			// With nNumExitsToTraverse >= 0, rooms whose distance from the base room (the sum of
-			// the absolute north, east and up offsets) goes past the limit are not placed and keep
-			// X/Y at -99999. A negative setting turns the limit off.
-			if ( Settings.nNumExitsToTraverse >= 0 && Math.Abs(north) + Math.Abs(east) + Math.Abs(up) > Settings.nNumExitsToTraverse )
-				return;
-			
 			// Things like this have to be logically backwards here
 			switch (prevdir)
 			{
@@ -666,6 +660,12 @@ namespace Worldmancer2
 				up--;
 				break;
 			}
+			
+			// With nNumExitsToTraverse >= 0, rooms whose distance from the base room (the sum of
+			// the absolute north, east and up offsets) goes past the limit are not placed and keep
+			// X/Y at -99999. A negative setting turns the limit off.
+			if ( Settings.nNumExitsToTraverse >= 0 && Math.Abs(north) + Math.Abs(east) + Math.Abs(up) > Settings.nNumExitsToTraverse )
+				return;
 			
 			room.X = east;
 			room.Y = north;

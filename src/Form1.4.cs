@@ -88,6 +88,7 @@ namespace Worldmancer2
                 this.ShowMobMapForm();
             }
             HoverTimer.Elapsed += OnTimedMouseHover;
+            HoverTimer.SynchronizingObject = this;
 
             // The update check's thread hands its menu changes to this window's thread, which
             // needs the window's handle for that (the menu's own handle comes later).
@@ -620,8 +621,7 @@ namespace Worldmancer2
         }
 
         /// <summary>
-        /// This runs on a thread-pool thread from System.Timers.Timer, not on the UI thread, and
-        /// calls Invalidate from there.
+        /// The timer's SynchronizingObject is this window, so this runs on the UI thread.
         /// </summary>
         private void OnTimedMouseHover(Object source, System.Timers.ElapsedEventArgs e)
         {
@@ -928,7 +928,8 @@ namespace Worldmancer2
             {
                 Color highlightColor = e.Node.TreeView.BackColor;
 
-                e.Graphics.FillRectangle(new SolidBrush(highlightColor), e.Bounds);
+                using (SolidBrush highlightBrush = new SolidBrush(highlightColor))
+                    e.Graphics.FillRectangle(highlightBrush, e.Bounds);
 
                 Rectangle focus = Rectangle.Inflate(e.Bounds, 0, 0);
                 focus.X += 1;

@@ -343,7 +343,7 @@ namespace Worldmancer2
                         dir = Dirs.WEST;
                         return room;
                     }
-                    else if (X >= RoomX && X <= RoomXE + AdjustedRoomSizeX)
+                    else if (X >= RoomX && X <= RoomXE + AdjustedSpaceBetweenRooms)
                     {
                         dir = Dirs.EAST;
                         return room;
@@ -397,10 +397,10 @@ namespace Worldmancer2
                     else if (DiffY == -1) return Dirs.NORTH;
                     else { }
                 else { }
-            else if (DiffX == 0 && DiffY == 0)
+            else if (DiffX != 0 || DiffY != 0)
                 return Dirs.NONE;
-            else if (DiffFloor == 1) return Dirs.UP;
-            else if (DiffFloor == -1) return Dirs.DOWN;
+            else if (DiffFloor == 1) return Dirs.DOWN;
+            else if (DiffFloor == -1) return Dirs.UP;
             else { }
 
             return Dirs.NONE;

@@ -101,6 +101,14 @@ namespace Worldmancer2.Tests
                 Assert.Equal(3407, ed.Main.SelectedRoom.number);
                 Assert.Equal(-1, ed.Main.SelectedRoom.floor);
                 Assert.Equal(3407, ed.Room(3406).dir_option[(int)Dirs.DOWN].to_room);
+
+                // Up from a room under the loft's corner links the two
+                ed.Room(3403).X = 1;
+                ed.Room(3403).Y = 1;
+                ed.Main.Select(ed.Room(3403));
+                Priv.Click(ed.Main, "createRoomUpToolStripMenuItem1_Click");
+                Assert.Equal(3405, ed.Room(3403).dir_option[(int)Dirs.UP].to_room);
+                Assert.Equal(3403, ed.Room(3405).dir_option[(int)Dirs.DOWN].to_room);
             }
         }
 
