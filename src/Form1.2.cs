@@ -867,6 +867,9 @@ namespace Worldmancer2
 				// exists; otherwise the plain .wld path is tried.
 				if ( strFileExtension == XmlExtension && File.Exists( strFilePathWithName + XmlExtension ) )
 					strFilePathWithName += XmlExtension;
+				// A file not named by its zone number is read itself.
+				if ( !File.Exists( strFilePathWithName ) )
+					strFilePathWithName = strFileNameWithPath;
 			}
 			else
 				strFilePathWithName = strFileNameWithPath;
@@ -1003,16 +1006,24 @@ namespace Worldmancer2
 			Zone retZone = CreateZone( nZoneNumber );
 
 			int LastVnum = 0;
+			LoadCodes ret;
 
 			// NeedAnotherZone means the file holds more rooms than this zone can take, so a new
 			// zone with the next number is created and loading carries on. LastVnum carries the
 			// reading position across zones.
-			while ( LoadRoomsForZone( retZone, strFileNameWithPath, nZoneNumber, ref LastVnum ) == LoadCodes.NeedAnotherZone )
+			while ( ( ret = LoadRoomsForZone( retZone, strFileNameWithPath, nZoneNumber, ref LastVnum ) ) == LoadCodes.NeedAnotherZone )
 			{
 				nZoneNumber += 1;
 				retZone = CreateZone( nZoneNumber );
 			}
 			
+			// A zone that read no rooms is not kept, so the file can be loaded again.
+			if ( ret == LoadCodes.Failure )
+			{
+				ZoneList.Remove( retZone );
+				return null;
+			}
+
 			return retZone;
 		}
 
@@ -1020,8 +1031,15 @@ namespace Worldmancer2
 		{
 			Zone retZone = CreateZone( nZoneNumber );
 			
-			LoadRoomsForZone( retZone, strFileNameWithPath, nZoneNumber );
-			LoadObjsForZone( retZone, strFileNameWithPath, nZoneNumber );
+			LoadCodes ret = LoadRoomsForZone( retZone, strFileNameWithPath, nZoneNumber );
+			
+			// A zone that read neither rooms nor objects is not kept, so its files can be loaded
+			// again.
+			if ( LoadObjsForZone( retZone, strFileNameWithPath, nZoneNumber ) != LoadCodes.Success && ret == LoadCodes.Failure )
+			{
+				ZoneList.Remove( retZone );
+				return null;
+			}
 			
 			return retZone;
 		}

@@ -175,7 +175,7 @@ namespace Worldmancer2.Tests
         }
 
         [Fact]
-        public void AFileWithNoRoomsSaysTheRoomsFailedToLoad()
+        public void AFileWithNoRoomsSaysTheRoomsFailedToLoadAndCanBeLoadedAgain()
         {
             using (Editor ed = new Editor())
             {
@@ -183,6 +183,11 @@ namespace Worldmancer2.Tests
 
                 Assert.Equal("Failed to load rooms for zone 36.", ed.Status);
                 Assert.Empty(ed.Main.RoomList);
+
+                ed.Main.LoadAreaFile(ed.Write("36.wld", Room(3600, "0", "")));
+                Assert.NotNull(ed.Room(3600));
+                ed.Main.LoadAreaFile(ed.Write("37.are", "#ROOMS\n#0\n"));
+                Assert.Null(ed.Main.FindZoneForNum(37));
             }
         }
 
