@@ -28,7 +28,7 @@ namespace Worldmancer2
 
         public override bool Equals(object obj)
         {
-            if (obj.GetHashCode() == ((int)key_))
+            if (obj is AcceleratorKey && ((AcceleratorKey)obj).key_ == key_)
             {
                 return true;
             }

@@ -221,8 +221,8 @@ public class DescriptionHandler
         string boxtext = box.Text;
         int indexToText = 0;
         // Steps one char past each hit rather than past the phrase, so overlapping matches are
-        // coloured too. An empty phrase would match at every index.
-        while ((indexToText = boxtext.IndexOf(phrase, indexToText, StringComparison.CurrentCultureIgnoreCase)) >= 0)
+        // coloured too. An empty phrase highlights nothing.
+        while (phrase.Length > 0 && (indexToText = boxtext.IndexOf(phrase, indexToText, StringComparison.CurrentCultureIgnoreCase)) >= 0)
         {
             box.SelectionStart = indexToText;
             box.SelectionLength = phrase.Length;
@@ -356,8 +356,8 @@ public class DescriptionHandler
                 if (text[1] == c)
                     return;
             }
-            //strip away &(char) from start
-            string withoutStart = text.Substring(2);
+            //strip away &(char) from start, or the lone &
+            string withoutStart = text.Substring(Math.Min(2, text.Length));
             sText.Append(withoutStart);
         }
         else

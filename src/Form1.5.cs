@@ -113,7 +113,7 @@ namespace Worldmancer2
 
         public void ClickOnUpdateMenuItem(object sender, EventArgs e)
         {
-            RemoveKeyFromMenu("UpdateCheckCannotConnect");
+            RemoveKeyFromMenu("UpdateCheckCouldNotConnect");
 
             ToolStripItem[] updateAvail = menuStrip1.Items.Find("UpdateCheckAvailable", true);
             if (updateAvail.Length > 0)

@@ -453,7 +453,7 @@ namespace Worldmancer2
                     return false;
                 }
 
-                if(4 <= text.Length)
+                if(nPosition + 2 < text.Length)
                 {
                     if((text[nPosition - 1] == ' ') && (text[nPosition + 2] == ' '))
                     return true;
@@ -615,6 +615,8 @@ namespace Worldmancer2
                     return;
                 }
             }
+            // Nothing but spaces
+            sb.Clear();
         }
     }
 }

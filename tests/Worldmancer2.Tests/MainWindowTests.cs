@@ -260,6 +260,15 @@ namespace Worldmancer2.Tests
 
                 Priv.Click(ed.Main, "buttonClearDesc_Click");
                 Assert.Equal("", desc.Text);
+
+                // A lone ampersand at the end or start, and an empty phrase
+                string text = "a road &";
+                Utils.StripMultipleSpaces(ref text);
+                Assert.Equal("a road &", text);
+                text = "&";
+                DescriptionHandler.ChangeStartingColorCode('r', ref text);
+                Assert.Equal("&r", text);
+                DescriptionHandler.HighlightPhrase(desc, "", System.Drawing.Color.Red);
             }
         }
 
