@@ -7,17 +7,10 @@ namespace Worldmancer2.Tests
 {
     public class MainWindowTests
     {
-        static Editor Loaded()
-        {
-            Editor ed = new Editor();
-            ed.Main.LoadAreaFile(ed.Copy("34.wld"));
-            return ed;
-        }
-
         [Fact]
         public void RoomsAreSelectedByClickAndByTreeItem()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Mouse("MouseDown", ed.At(ed.Room(3402), MouseButtons.Left, 1));
                 Assert.Same(ed.Room(3402), ed.Main.SelectedRoom);
@@ -31,7 +24,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void KeysOnTheMapMoveTheSelectionAndTheFloor()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Press(Keys.Up);
                 Assert.Same(ed.Room(3401), ed.Main.SelectedRoom);
@@ -51,7 +44,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheWheelChangesFloorDraggingPansAndRestingByAnExitShowsIt()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Mouse("MouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
                 Assert.Equal(1, Priv.Get<int>(ed.Main, "nCurrentFloor"));
@@ -74,7 +67,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void RightClickingBesideARoomBuildsARoomWithAnExitBothWays()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Main.Select(ed.Room(3403));
                 ed.Mouse("MouseDown", ed.At(ed.Room(3403), MouseButtons.Right, 1, 30, 5));
@@ -89,7 +82,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void CtrlArrowsAndTheCreateMenuBuildRoomsOrMoveToThem()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Press(Keys.Control | Keys.Up);
                 Assert.Same(ed.Room(3401), ed.Main.SelectedRoom);
@@ -115,7 +108,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void ExitsAreMadeByRightClickOrByTheCreateMenuAndDeleted()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 // 3403 sits east of 3401 once placed beside it
                 ed.Room(3403).X = 1;
@@ -142,7 +135,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void FlyAndFallToLinksAreSetByClickAndRemoved()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Priv.Click(ed.Main, "flyUpToolStripMenuItem_Click");
                 ed.Mouse("MouseDown", ed.At(ed.Room(3402), MouseButtons.Left, 1));
@@ -162,7 +155,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void AZoneWithNoFreeVnumSaysSo()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Zone zone = ed.Main.FindZoneForNum(34);
                 for (int i = 0; i < Zone.MaxRooms; i++)
@@ -180,7 +173,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TitleDescriptionAndNotesAreKeptInTheRoomWithTheirColours()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 CustomRichTextBox desc = ed.Main.richTextBoxDescription;
                 ed.Main.richTextBoxTitle.Text = "A muddy road";
@@ -205,7 +198,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void ColouredRunsFollowedByPlainTextKeepTheirCodesThroughSelectingAndSaving()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Main.Select(ed.Room(3401));
                 RoomData road = ed.Room(3400);
@@ -226,7 +219,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void RightClickingTheDescriptionRecoloursTheClickedRunAcrossALineBreak()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 CustomRichTextBox desc = ed.Main.richTextBoxDescription;
                 DescriptionHandler.SetColoredTextOnRichEdit(desc, "The hall has &Gno&n door.\r\nSecond &Yline&n here");
@@ -244,7 +237,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheDescriptionButtonsFormatClearAbortAndSetTheStartingColour()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 CustomRichTextBox desc = ed.Main.richTextBoxDescription;
                 desc.Text = "a  short  room. it is dark.";
@@ -281,7 +274,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheListsWriteTheRoomAndCopyPasteCarriesValuesAndOre()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Priv.Get<ComboBox>(ed.Main, "comboBoxSectorType").SelectedIndex = 5;
                 Priv.Get<ComboBox>(ed.Main, "comboBoxClimate").SelectedIndex = 2;
@@ -310,7 +303,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void RightClickingAListOrTheFlagsHighlightsMatchingRoomsUntilCleared()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
                 Priv.Call(ed.Main, "comboBoxSectorType_MouseDown", null, right);
@@ -334,7 +327,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void ColouringRoomsBySectorIsKeptInTheSettings()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ToolStripMenuItem item = Priv.Get<ToolStripMenuItem>(ed.Main, "colorRoomsBySectorToolStripMenuItem");
                 item.PerformClick();

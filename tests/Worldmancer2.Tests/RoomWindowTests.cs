@@ -6,17 +6,10 @@ namespace Worldmancer2.Tests
 {
     public class RoomWindowTests
     {
-        static Editor Loaded()
-        {
-            Editor ed = new Editor();
-            ed.Main.LoadAreaFile(ed.Copy("34.wld"));
-            return ed;
-        }
-
         [Fact]
         public void DoubleClickingARoomOpensTheRoomWindowWhichEditsAndFollowsTheSelection()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Mouse("MouseDown", ed.At(ed.Room(3402), MouseButtons.Left, 2));
                 Form_Room form = ed.Main.OwnedForms.OfType<Form_Room>().Last();
@@ -41,7 +34,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheExitWindowEditsAnExitAndMakesAMissingOne()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Form_Exit form = ed.Open<Form_Exit>("editEastExitToolStripMenuItem_Click");
                 Assert.Equal("3402", Priv.Get<TextBox>(form, "textBoxToRoom").Text);
@@ -66,7 +59,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheExitWindowRefusesAToRoomThatIsNotANumberAndLinksUnloadedRoomsOneWay()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Form_Exit form = ed.Open<Form_Exit>("editWestExitToolStripMenuItem_Click");
                 Priv.Get<TextBox>(form, "textBoxToRoom").Text = "west";
@@ -83,7 +76,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheFlagsWindowSetsAndClearsFlagsAndTheMainWindowShowsThem()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Form_Flag form = ed.Open<Form_Flag>("buttonFlags_Click");
                 FlowLayoutPanel boxes = Priv.Get<FlowLayoutPanel>(form, "flowLayoutPanelFlags");
@@ -101,7 +94,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void TheMineWindowSetsOreAndRemoveMineClearsIt()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Form_Mine form = ed.Open<Form_Mine>("mineToolStripMenuItem_Click");
                 Priv.Get<ComboBox>(form, "comboBoxOreType").SelectedIndex = (int)Ores.ORE_METAL;
@@ -136,7 +129,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void DeletingARoomSelectsANeighbour()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 ed.Main.Select(ed.Room(3401));
                 Priv.Click(ed.Main, "deleteRoomToolStripMenuItem_Click");
@@ -150,7 +143,7 @@ namespace Worldmancer2.Tests
         [Fact]
         public void OpeningTheDeleteSubmenuDeletesNothing()
         {
-            using (Editor ed = Loaded())
+            using (Editor ed = Editor.Loaded())
             {
                 Priv.Get<ToolStripMenuItem>(ed.Main, "deleteToolStripMenuItem").PerformClick();
 

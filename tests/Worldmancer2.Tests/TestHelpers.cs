@@ -62,6 +62,14 @@ namespace Worldmancer2.Tests
             Main = new Form1();
         }
 
+        // A new main window with the tests' zone 34 loaded
+        public static Editor Loaded()
+        {
+            Editor ed = new Editor();
+            ed.Main.LoadAreaFile(ed.Copy("34.wld"));
+            return ed;
+        }
+
         public string Write(string name, string text)
         {
             string path = Path.Combine(Dir, name);
