@@ -48,7 +48,7 @@ namespace Worldmancer2
 
         private bool CheckForAndHandleRawData(NetworkUtils.TcpConnection conn, TcpClient client, byte[] message) // returns yes on complete handling of message
         {
-            if (message[0] == 9)
+            if (message[0] == (byte)MsgCodes.FILE_DATA)
             {
                 HandleRawData(conn, client, message);
                 return true;
@@ -56,7 +56,7 @@ namespace Worldmancer2
 
             // Special check for raw data indented in middle of message. Only needed on small command messages.
             bool bAwaitingStart = false;
-            if (message[0] == 2)
+            if (message[0] == (byte)MsgCodes.START_MSG)
             {
                 bAwaitingStart = true;
             }
@@ -67,7 +67,7 @@ namespace Worldmancer2
 
             for(int cmsg = 1; cmsg < message.Length; cmsg++ )
             {
-                if (message[cmsg] == 3)
+                if (message[cmsg] == (byte)MsgCodes.END_MSG)
                 {
                     if (bAwaitingStart)
                     {
@@ -76,7 +76,7 @@ namespace Worldmancer2
                         cmsg++;
                         if (cmsg >= message.Length) break; // can't be raw data
 
-                        if (cmsg < message.Length && message[cmsg] == 9)
+                        if (cmsg < message.Length && message[cmsg] == (byte)MsgCodes.FILE_DATA)
                         {
                             byte[] PopMessage = new byte[cmsg];
                             Buffer.BlockCopy(message, 0, PopMessage, 0, cmsg);
@@ -88,7 +88,7 @@ namespace Worldmancer2
 
                             return true;
                         }
-                        else if (message[cmsg] == 2)
+                        else if (message[cmsg] == (byte)MsgCodes.START_MSG)
                         {
                             bAwaitingStart = true;
                         }
@@ -210,7 +210,7 @@ namespace Worldmancer2
 		
 		public static int GetRequiredByteCount(byte[] message)
 		{
-			if (message[0] != 9)
+			if (message[0] != (byte)MsgCodes.FILE_DATA)
 			{
 				return message.Length;
 			}
@@ -346,7 +346,7 @@ namespace Worldmancer2
         private void SendFileCancel( NetworkUtils.TcpConnection conn )
         {
             string strSend = "";
-            strSend += (char)11;
+            strSend += (char)MsgCodes.FILE_CANCEL;
 
             if (conn != null)
             {
@@ -361,7 +361,7 @@ namespace Worldmancer2
         private void SendFileDone( NetworkUtils.TcpConnection conn )
         {
 			string strSend = "";
-            strSend += (char)10;
+            strSend += (char)MsgCodes.FILE_DONE;
             strSend += ' ';
             strSend += '0';
 
@@ -379,7 +379,7 @@ namespace Worldmancer2
         private void SendFileDataAck( NetworkUtils.TcpConnection conn, string filename, int nBytesReceived )
         {
             string strSend = "";
-            strSend += (char)7;
+            strSend += (char)MsgCodes.FILE_DATA_ACK;
             strSend += ' ';
             strSend += '0';
             strSend += ' ';

@@ -29,7 +29,7 @@ namespace Worldmancer2
         private static Pen HoverPen = new Pen(Color.DarkGoldenrod);
         private static Brush HoverBrush = new SolidBrush(Color.Beige);
         private static char[] strSpaceDelimiter = new char[] { ' ' };
-        private static char[] strMsgStartEndDelimiters = new char[] { '\u0002', '\u0003' };
+        private static char[] strMsgStartEndDelimiters = new char[] { (char)MsgCodes.START_MSG, (char)MsgCodes.END_MSG };
 
         private delegate void DoRcvServerMessageDelegate(TcpConnection conn, TcpClient client, byte[] message);
 
@@ -222,7 +222,7 @@ namespace Worldmancer2
         {
             string strMd5 = GetMD5HashFromFile(filename);
 
-            string strCmd = "" + '\u000C' + " " + strMd5 + " " + "Worldmancer2.exe";
+            string strCmd = "" + (char)MsgCodes.FILE_MD5 + " " + strMd5 + " " + "Worldmancer2.exe";
 
             fileServerConnection.Send(strCmd, client);
         }
@@ -254,7 +254,7 @@ namespace Worldmancer2
         {
             //Create the full line to send, and send the request
 
-            string strCmd = "" + '\u0006' + " " + '0' + " " + filename;
+            string strCmd = "" + (char)MsgCodes.FILE_REQ + " " + '0' + " " + filename;
             fileServerConnection.Send(strCmd);
         }
 
