@@ -201,13 +201,13 @@ namespace Worldmancer2
 			// room not on the current floor, where floor_color is 0.
 			pen.Color = AdjustColorForFloor( room, pen.Color, 4.0f );
 			
-			if ( room.dir_option[0] != null )
+			if ( room.dir_option[(int)Dirs.NORTH] != null )
 				DrawDoor(g, pen, room, Dirs.NORTH, DrawX, DrawY);
-			if ( room.dir_option[2] != null )
+			if ( room.dir_option[(int)Dirs.SOUTH] != null )
 				DrawDoor(g, pen, room, Dirs.SOUTH, DrawX, DrawY);
-			if ( room.dir_option[1] != null )
+			if ( room.dir_option[(int)Dirs.EAST] != null )
 				DrawDoor(g, pen, room, Dirs.EAST, DrawX, DrawY);
-			if ( room.dir_option[3] != null )
+			if ( room.dir_option[(int)Dirs.WEST] != null )
 				DrawDoor(g, pen, room, Dirs.WEST, DrawX, DrawY);
 		}
 		
@@ -245,18 +245,18 @@ namespace Worldmancer2
 			flyPen.Color = AdjustColorForFloor( room, flyPen.Color, 4.0f );
 			
 			
-			if ( room.dir_option[0] != null )
+			if ( room.dir_option[(int)Dirs.NORTH] != null )
 				g.DrawLine( pen, DrawX, DrawY - halfY, DrawX, DrawY - halfY - from_top);
-			if ( room.dir_option[2] != null )
+			if ( room.dir_option[(int)Dirs.SOUTH] != null )
 				g.DrawLine( pen, DrawX, DrawY + halfY, DrawX, DrawY + halfY + from_top);
-			if ( room.dir_option[1] != null )
+			if ( room.dir_option[(int)Dirs.EAST] != null )
 				g.DrawLine( pen, DrawX + halfX, DrawY, DrawX + halfX + from_top, DrawY);
-			if ( room.dir_option[3] != null )
+			if ( room.dir_option[(int)Dirs.WEST] != null )
 				g.DrawLine( pen, DrawX - halfX, DrawY, DrawX - halfX - from_top, DrawY);
 			
-			if ( room.dir_option[4] != null )
+			if ( room.dir_option[(int)Dirs.UP] != null )
 				DrawArrow( g, arrowPen, DrawX - halfX - 1, DrawY - halfY + 1, halfX, Dirs.UP );
-			if ( room.dir_option[5] != null )
+			if ( room.dir_option[(int)Dirs.DOWN] != null )
 				DrawArrow( g, arrowPen, DrawX + halfX, DrawY + halfY - 2, halfX, Dirs.DOWN );
 
 			if ( room.fly_up > 0 )

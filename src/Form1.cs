@@ -71,8 +71,8 @@ namespace Worldmancer2
         //----- Form Attributes - Adjustments ----------
 
         int AdjustedSpaceBetweenRooms { get { return (int)(Settings.nSpaceBetweenRooms * Settings.fScaleFactor); } } 
-        float AdjustedRoomSizeX { get { return 18 * Settings.fScaleFactor; } } 
-        float AdjustedRoomSizeY { get { return 18 * Settings.fScaleFactor; } }
+        float AdjustedRoomSizeX { get { return Settings.fBaseRoomSizeX * Settings.fScaleFactor; } } 
+        float AdjustedRoomSizeY { get { return Settings.fBaseRoomSizeY * Settings.fScaleFactor; } }
 
         //  Automatic update
         private UpdateForm updateForm;
@@ -282,8 +282,8 @@ namespace Worldmancer2
             // Rooms sit on a grid of cell size (18 + spacing) times the scale, cast to int once.
             // With spacing 12 and scale 1.5 that is 45 pixels per cell. Grid Y is negated first so
             // that north (higher Y) draws upward on screen.
-            DrawX = DrawX * (int)((18 + Settings.nSpaceBetweenRooms) * Settings.fScaleFactor);
-            DrawY = DrawY * (int)((18 + Settings.nSpaceBetweenRooms) * Settings.fScaleFactor); 
+            DrawX = DrawX * (int)((Settings.fBaseRoomSizeX + Settings.nSpaceBetweenRooms) * Settings.fScaleFactor);
+            DrawY = DrawY * (int)((Settings.fBaseRoomSizeY + Settings.nSpaceBetweenRooms) * Settings.fScaleFactor); 
 
             // Adjust for different floors
             int DrawFloorX = (int)(AdjustedRoomSizeX / 2.5F * (nCurrentFloor - room.floor));
