@@ -249,16 +249,16 @@ public class DescriptionHandler
         List<Tuple<int, int, Color>> runs = new List<Tuple<int, int, Color>>();
         rBox.Text = "";
         Color color = GetColorForCode('w');
-        bool fIdentifier = false;
+        bool fColorCode = false;
         int index = 0;
         for (int i = 0; i < strText.Length; i++)
         {
             char c = strText[i];
             if (c == '&')
-                fIdentifier = true;
-            else if (fIdentifier == true)
+                fColorCode = true;
+            else if (fColorCode == true)
             {
-                fIdentifier = false;
+                fColorCode = false;
                 // A code that keeps the colour joins the runs, which Mono would read apart
                 if (GetColorForCode(c) == color)
                     continue;
@@ -610,8 +610,8 @@ public class DescriptionHandler
             bool fFirstInLine = true;
             // MAXCHARS counts visible chars from color_strlen, so codes never cause a wrap. For a
             // 70-char line and a 9-char word, 70 + 9 + 1 = 80 > 79, so the word starts a new line.
-            int nPixelLength = 0, MAXCHARS = 79;
-            int nLineLength;
+            int nLineLength = 0, MAXCHARS = 79;
+            int nSectionLength;
             for (int nPosition = 0; nPosition < text.Length; nPosition++)
             {
                 char ch = text[nPosition];
@@ -628,9 +628,9 @@ public class DescriptionHandler
                 {
                     //if this was the end of a word, attempt to place it on
                     //the present line.  If we can't fit it go to a new line
-                    nLineLength = DescriptionHandler.color_strlen(curSection.ToString());
-                    nPixelLength = DescriptionHandler.color_strlen(sLine.ToString());
-                    if (nLineLength + nPixelLength + 1 > MAXCHARS)    //newline
+                    nSectionLength = DescriptionHandler.color_strlen(curSection.ToString());
+                    nLineLength = DescriptionHandler.color_strlen(sLine.ToString());
+                    if (nSectionLength + nLineLength + 1 > MAXCHARS)    //newline
                     {
                         // Leading whitespace is kept on the first line only, which preserves the
                         // indent.

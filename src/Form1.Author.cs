@@ -662,7 +662,7 @@ namespace Worldmancer2
 
 			// The old mode is kept so the map is redrawn only when the mode really changes.
 			// Toggling off a mode that was never on, for example, causes no repaint.
-			Highlights tmpHighlight = Highlight;
+			Highlights oldHighlight = Highlight;
 			if (Highlight == hl) {
 				Highlight = Highlights.None;
 				bSelected = false;
@@ -676,7 +676,7 @@ namespace Worldmancer2
 				}
 			}
 
-			if (tmpHighlight != Highlight) {
+			if (oldHighlight != Highlight) {
 				pictureBoxMainMap.Invalidate();
 			}
 
@@ -1061,7 +1061,7 @@ namespace Worldmancer2
         /// <summary>
         /// A click count above one counts as a double click and colours the whole description.
         /// </summary>
-        private void button1_Click(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void buttonDarkRed_Click(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             SetColor(DescriptionHandler.ColorCodeMudTextRed, (e.Clicks>1));
         }

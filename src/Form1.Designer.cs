@@ -1616,9 +1616,9 @@ namespace Worldmancer2
             this.buttonDarkRed.TabIndex = 9;
             this.buttonDarkRed.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonDarkRed.UseVisualStyleBackColor = true;
-            this.buttonDarkRed.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.button1_Click);
+            this.buttonDarkRed.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.buttonDarkRed_Click);
             this.buttonDarkRed.Paint += new System.Windows.Forms.PaintEventHandler(this.buttonColor_Paint);
-            this.buttonDarkRed.MouseClick += new System.Windows.Forms.MouseEventHandler(this.button1_Click);
+            this.buttonDarkRed.MouseClick += new System.Windows.Forms.MouseEventHandler(this.buttonDarkRed_Click);
             // 
             // Form1
             // 

@@ -847,8 +847,8 @@ namespace Worldmancer2
 		
 		public LoadCodes LoadRoomsForZone(Zone z, string strFileNameWithPath, int nZoneNumber)
 		{
-			int pseudo = 0;
-			return LoadRoomsForZone( z, strFileNameWithPath, nZoneNumber, ref pseudo );
+			int nLastVnum = 0;
+			return LoadRoomsForZone( z, strFileNameWithPath, nZoneNumber, ref nLastVnum );
 		}
 		
 		public LoadCodes LoadRoomsForZone(Zone z, string strFileNameWithPath, int nZoneNumber, ref int nLastVnum)
@@ -1144,12 +1144,12 @@ namespace Worldmancer2
 				// Update floors
 				bool bAddedRoom = false;
 
-				foreach ( List<RoomData> flyr in FloorList )
+				foreach ( List<RoomData> floor in FloorList )
 				{
-					if ( flyr.Count > 0 && flyr[0].floor == room.floor )
+					if ( floor.Count > 0 && floor[0].floor == room.floor )
 					{
 						bAddedRoom = true;
-						flyr.Add(room);
+						floor.Add(room);
 
 						break;
 					}

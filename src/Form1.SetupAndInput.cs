@@ -48,7 +48,7 @@ namespace Worldmancer2
             TcpConnection.CountRequiredBytes += GetRequiredByteCount; 
 
             CustomTreeView.DrawTextEvent += treeView_DrawText;
-            CustomTreeView.DrawHighlightEvent += treeView_DrawHightlight;
+            CustomTreeView.DrawHighlightEvent += treeView_DrawHighlight;
             
             // Load our custom font
             Settings.InstallFonts();
@@ -922,7 +922,7 @@ namespace Worldmancer2
         /// The selected node is filled with the tree's back colour, so selection shows only as the
         /// focus rectangle and colour-coded text stays readable.
         /// </summary>
-        private void treeView_DrawHightlight(CustomTreeView treeView, DrawTreeNodeEventArgs e) {
+        private void treeView_DrawHighlight(CustomTreeView treeView, DrawTreeNodeEventArgs e) {
             // This will highlight the selected item
             if (e.Node == e.Node.TreeView.SelectedNode)
             {

@@ -52,9 +52,9 @@ namespace Worldmancer2
         }
 
         /// <summary>
-        /// Despite its name, this detects the bottom edge strip, which gives vertical resizing.
+        /// Detects the bottom edge strip, which gives vertical resizing.
         /// </summary>
-        private bool IsOnLeftGrip(Point pos)
+        private bool IsOnBottomGrip(Point pos)
         {
             // return true if position inside bottom edge area
             if (this.GetChildAtPoint(pos) != null) return false;
@@ -64,9 +64,9 @@ namespace Worldmancer2
         }
 
         /// <summary>
-        /// Despite its name, this detects the right edge strip, which gives horizontal resizing.
+        /// Detects the right edge strip, which gives horizontal resizing.
         /// </summary>
-        private bool IsOnBottomGrip(Point pos)
+        private bool IsOnRightGrip(Point pos)
         {
             // return true if position inside right edge area
             if (this.GetChildAtPoint(pos) != null) return false;
@@ -101,8 +101,8 @@ namespace Worldmancer2
         protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
         {
             // start dragging on mouse-down
-            mDragging = IsOnLeftGrip(e.Location);
-            if (!mDragging) mDragging = IsOnBottomGrip(e.Location);
+            mDragging = IsOnBottomGrip(e.Location);
+            if (!mDragging) mDragging = IsOnRightGrip(e.Location);
             if (!mDragging) mDragging = IsOnGrip(e.Location);
             mDragPos = e.Location;
 
@@ -157,9 +157,9 @@ namespace Worldmancer2
                 // the next event.
                 MoveDragPos = e.Location;
             }
-            else if (IsOnLeftGrip(e.Location)) // change mouse cursor if over grip
+            else if (IsOnBottomGrip(e.Location)) // change mouse cursor if over grip
                 this.Cursor = System.Windows.Forms.Cursors.SizeNS;
-            else if (IsOnBottomGrip(e.Location))
+            else if (IsOnRightGrip(e.Location))
                 this.Cursor = System.Windows.Forms.Cursors.SizeWE;
             else if (IsOnGrip(e.Location))
                 this.Cursor = System.Windows.Forms.Cursors.SizeNWSE;
