@@ -304,10 +304,8 @@ namespace Worldmancer2
             // buttons are the same size.
             Rectangle r = new Rectangle(2,1,buttonDarkRed.Width-3, buttonDarkRed.Height-1);
 
-            Color c = Color.White;
+            Color c = Color.Crimson;
             ButtonBorderStyle b = ButtonBorderStyle.Dashed;
-
-            c = Color.Crimson;
 
             ControlPaint.DrawBorder(e.Graphics, r, c, b);
         }

@@ -546,9 +546,7 @@ namespace Worldmancer2
 		/// </summary>
 		void DrawMap(Graphics g)
 		{
-			int start_floor = 0;
-			
-			start_floor = nCurrentFloor;
+			int start_floor = nCurrentFloor;
 			
 			foreach ( RoomData room in RoomList )
 			{

@@ -695,7 +695,7 @@ namespace Worldmancer2
         private void pictureBoxRooms_MouseWheel(object sender, MouseEventArgs e)
         {
             // One standard wheel notch is 120 units, so one notch gives an increment of 1.
-            float fIncrement = (float)e.Delta / 120.0F;
+            float fIncrement = e.Delta / 120.0F;
             this.ProcessMouseWheel(fIncrement);
         }
 
@@ -931,7 +931,7 @@ namespace Worldmancer2
                 using (SolidBrush highlightBrush = new SolidBrush(highlightColor))
                     e.Graphics.FillRectangle(highlightBrush, e.Bounds);
 
-                Rectangle focus = Rectangle.Inflate(e.Bounds, 0, 0);
+                Rectangle focus = e.Bounds;
                 focus.X += 1;
                 ControlPaint.DrawFocusRectangle(e.Graphics, focus, highlightColor, highlightColor);
             }

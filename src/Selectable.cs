@@ -8,11 +8,9 @@ namespace Worldmancer2 {
                 // Exact type match: a subclass of RoomData or ObjData fails both tests and reports
                 // zone 0.
                 if (GetType() == typeof(RoomData)) {
-                    RoomData tmp = this as RoomData;
-                    return tmp.zone;
+                    return (this as RoomData).zone;
                 } else if (GetType() == typeof(ObjData)) {
-                    ObjData tmp = this as ObjData;
-                    return tmp.zone;
+                    return (this as ObjData).zone;
                 }
 
                 // Any other selectable kind belongs to zone 0.

@@ -63,7 +63,7 @@ namespace Worldmancer2
 		// drawings
 		public static Font NumberFont = new Font( "Arial", 7 );		// used when outputting number
 		public static SolidBrush NumberBrush = new SolidBrush( Color.Black );		// used when outputting number
-		public static Font LevelNumberFont = new Font( "Arial", (float)7 );
+		public static Font LevelNumberFont = new Font( "Arial", 7 );
 		public static SolidBrush LevelNumberBrush = new SolidBrush( Color.Red );
 
 		public static int nHoverTimerMilliseconds = 100;
@@ -123,9 +123,7 @@ namespace Worldmancer2
 		public static void ParseOneSetting( string line )
 		{
 			char[] first_sep = new char[] { ' ' };
-			string[] first_split = null;
-
-			first_split = line.Split( first_sep, StringSplitOptions.RemoveEmptyEntries );
+			string[] first_split = line.Split( first_sep, StringSplitOptions.RemoveEmptyEntries );
 
 			// The line is expected as "Name: value" with no leading space. String values take
 			// everything after the name and one space, so paths with spaces stay whole. For

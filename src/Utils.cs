@@ -65,9 +65,7 @@ namespace Worldmancer2
 
         static public bool PopulateOreSpecificType(ComboBox oreType, ComboBox oreSpecific)
         {
-            int nIndex;
-
-            nIndex = oreType.SelectedIndex;
+            int nIndex = oreType.SelectedIndex;
             oreSpecific.Items.Clear();
 
             // Only indexes 1, 2 and 3 fill the list. Any other index, including -1 for no
